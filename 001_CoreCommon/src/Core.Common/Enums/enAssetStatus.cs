@@ -1,0 +1,11 @@
+namespace Core.Common.Enums
+{
+    public enum enAssetStatus
+    {
+        Active,
+        Maintenance,
+        InStock,
+        Sold,
+        Depreciated
+    }
+}

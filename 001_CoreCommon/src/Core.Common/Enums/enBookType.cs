@@ -1,0 +1,9 @@
+namespace Core.Common.Enums
+{
+    public enum enBookType
+    {
+        NotDefined,
+        Accounting,
+        Inventory
+    }
+}

@@ -1,0 +1,11 @@
+using Core.Common.Helpers;
+
+namespace Core.Common.Enums
+{
+
+    public enum enCashFlowSource
+    {
+        [CacheName("Stripe")]
+        Stripe = 0,
+    }
+}

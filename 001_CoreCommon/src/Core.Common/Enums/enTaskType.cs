@@ -1,0 +1,5 @@
+namespace Core.Common.Enums
+{
+    public enum enTaskType
+    { WebJob = 1 }
+}

@@ -1,0 +1,7 @@
+namespace Core.Common.Enums
+{
+    public enum enTaxCalculationType
+    {
+        Percentage = 1, Fixed = 2,
+    }
+}

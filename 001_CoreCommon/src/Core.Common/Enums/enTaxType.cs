@@ -1,0 +1,7 @@
+namespace Core.Common.Enums
+{
+    public enum enTaxType
+    {
+        PurchaseTax = 1, SaleTax = 2,
+    }
+}

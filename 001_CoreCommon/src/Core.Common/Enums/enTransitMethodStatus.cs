@@ -1,0 +1,10 @@
+namespace Core.Common.Enums
+{
+    public enum enTransitMethodStatus
+    {
+        Requested = 1,
+        InTransit = 2,
+        Completed = 3,
+        Cancelled = 4
+    }
+}

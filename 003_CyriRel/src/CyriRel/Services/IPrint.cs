@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace CyriRel.Services.Interfaces
+{
+    public interface IPrint
+    {
+        Task<int> Print();
+    }
+}

@@ -1,0 +1,7 @@
+namespace CyriRel.Services.Interfaces
+{
+    public interface IToast
+    {
+        void MakeToast(string message);
+    }
+}
