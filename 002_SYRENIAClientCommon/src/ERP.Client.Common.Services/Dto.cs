@@ -1,7 +1,6 @@
-using System = global::System;
-
 namespace SYRENIA.Client.Common.Services
 {
+	using System = global::System;
 
 	[global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "13.15.10.0 (NJsonSchema v10.6.10.0 (Newtonsoft.Json v12.0.0.0))")]
 	public class PersonDto 

@@ -1,0 +1,6 @@
+namespace Core.Common.Enums
+{
+    public enum enAccTransactionType
+    {
+    }
+}
