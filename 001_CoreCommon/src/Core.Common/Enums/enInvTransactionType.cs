@@ -26,5 +26,8 @@ namespace Core.Common.Enums
         ReceiveOrder = 1010,
         [CustomConstAttributes(("Invoice"), ("فاتورة"), ("SCP_M/INVOICE1011"))]
         Invoice = 1011,
+        POS_Form = SaleInvoice,
+        POSRetInv = ReturnSaleInvoice,
+        POSOrder = SaleRequest,
     }
 }
