@@ -104,7 +104,7 @@ namespace CyriRel.ViewModels
                     Date = DateTime.Now,
                     Number = Convert.ToInt32(VoNumber),
                     CustomerId = CustomerId,
-                    PaymentType = VoCashChecked? enumPaymentMethodType.Cash : enumPaymentMethodType.Bank,
+                    PaymentType = VoCashChecked? enumPaymentMethodType.CASH : enumPaymentMethodType.BANK_TRANSFER,
                     Amount = VoAmount
                 };
                 var r = await SaveVoucherData(header);

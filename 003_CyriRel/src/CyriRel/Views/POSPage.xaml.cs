@@ -5,14 +5,8 @@ using Xamarin.Forms.Xaml;
 using Plugin.Multilingual;
 namespace CyriRel.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class POSPage : ContentPage
     {
-        public POSPage()
-        {
-            InitializeComponent();
-        }
-
         private DataTemplate CreateItemTemplate()
         {
             return new DataTemplate(() =>

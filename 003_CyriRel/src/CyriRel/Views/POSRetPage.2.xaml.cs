@@ -7,14 +7,8 @@ using CyriRel.Extensions;
 
 namespace CyriRel.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class POSRetPage : ContentPage
     {
-        public POSRetPage()
-        {
-            InitializeComponent();    
-        }
-
         private DataTemplate CreateItemTemplate()
         {
             return new DataTemplate(() =>

@@ -12,7 +12,6 @@ using Xamarin.Forms.Xaml;
 
 namespace CyriRel.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class POSOrder : ContentPage
     {
 

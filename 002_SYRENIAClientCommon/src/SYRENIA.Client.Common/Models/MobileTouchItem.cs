@@ -1,0 +1,6 @@
+namespace SYRENIA.Client.Common.Models
+{
+    public class MobileTouchItem : MobileItem
+    {
+    }
+}

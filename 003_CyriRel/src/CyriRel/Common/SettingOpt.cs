@@ -1,0 +1,7 @@
+namespace CyriRel.Common
+{
+    public enum SettingOpt
+    {
+        PrintInvoiceInEnglish = 3
+    }
+}

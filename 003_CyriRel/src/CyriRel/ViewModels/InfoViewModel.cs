@@ -1,0 +1,6 @@
+namespace CyriRel.ViewModels
+{
+    public class InfoViewModel : BaseViewModel
+    {
+    }
+}
