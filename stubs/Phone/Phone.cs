@@ -5,7 +5,8 @@
 //   type NAME TEXT            types TEXT into an entry or search bar
 //   tap NAME                  button, toolbar item, tap gesture; on a search bar its search button
 //   pick NAME INDEX|TEXT      picker item
-//   check NAME [on|off]       switch, check box, radio button (no value: toggles; radio: on)
+//   check NAME [on|off]       switch, check box, radio button (no value: toggles; radio: on);
+//   check LIST INDEX          the switch or check box in that row of a list
 //   select NAME INDEX|TEXT    list row tapped
 //   refresh NAME              list pulled to refresh
 //   back                      the navigation bar's back arrow
@@ -20,6 +21,7 @@ using Plugin.Connectivity;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -51,8 +53,14 @@ namespace CyriRel.Phone
         public void Start(string serverUrl)
         {
             SynchronizationContext.SetSynchronizationContext(Main);
+            // the phone's language: English unless this machine names another one
+            if (CultureInfo.CurrentCulture.Name == "")
+                CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("en-US");
             if (serverUrl != null)
+            {
                 Preferences.Set("ServerURL", serverUrl);
+                Preferences.Set("LORMETROSamplePdfURL", serverUrl.TrimEnd('/') + "/files/sample.pdf");
+            }
             DependencyService.RegisterSingleton<IBlueToothService>(new BlueToothPrinter(Output));
             DependencyService.RegisterSingleton<IPrint>(new ScreenPrinter(this));
             DependencyService.RegisterSingleton<IToast>(new Toast(Output));
@@ -152,6 +160,13 @@ namespace CyriRel.Phone
                     picker.SelectedIndex = Index(value, picker.Items.Cast<object>().ToList(), o => (string)o);
                     break;
                 case "check":
+                    if (element is ListView rowList)
+                    {
+                        // check ROWS INDEX: the switch or check box of that row
+                        var item = rowList.ItemsSource.Cast<object>().ElementAt(int.Parse(value));
+                        element = All(rowList.CreateCell(item), true).First(e => e is Switch || e is CheckBox);
+                        value = null;
+                    }
                     bool? on = value == null ? (bool?)null : value == "on";
                     if (element is Switch sw)
                         sw.IsToggled = on ?? !sw.IsToggled;

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading.Tasks;
 using CyriRel.Phone;
 using ErpStandIn;
+using SYRENIA.Client.Common.Models;
+using SYRENIA.Client.Common.Services;
 using Xamarin.Essentials;
 using Xunit;
 
@@ -38,6 +41,24 @@ namespace CyriRel.Tests
         {
             Do("type loginText1 admin", "type loginText2 admin123", "tap loginBtn1");
             Assert.IsType<Views.TasksPage>(Page);
+        }
+
+        // logs in and fills the local item and customer caches from the ERP server (Settings' reload buttons)
+        public void LoginAndLoadCaches()
+        {
+            Login();
+            Do("tap Settings", "tap btnCommand1", "tap btnCommand2", "back");
+        }
+
+        // what the ERP server holds, read through the client library's own API (off the phone's main thread)
+        public T Server<T>(Func<SLSAPI, Task<T>> read)
+        {
+            return Task.Run(async () =>
+            {
+                var api = new SLSAPI { baseURL = Erp.BaseUrl };
+                await api.LoginAsync(new LoginInfo { UserName = "admin", Password = "admin123" });
+                return await read(api);
+            }).Result;
         }
 
         public void Dispose()

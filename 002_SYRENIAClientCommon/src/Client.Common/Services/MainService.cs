@@ -468,7 +468,7 @@ namespace SYRENIA.Client.Common.Services
             }
             else
             {
-                result = await api.GetItemsDataAsync(0);
+                result = (await api.GetItemsDataAsync(0)).FindAll(i => i.CategoryId == categoryId);
             }
             return result;
         }

@@ -311,11 +311,12 @@ namespace CyriRel.Views
 
                 MyNumber.Text = (await appService.NextInvoiceNumber()).ToString();
                 await clsCommon.LoadCategoryList();
+                MyCategoryList.ItemsSource = clsCommon.CategoryList;
                 await clsCommon.LoadItemsList();
                 await clsCommon.LoadCustomersList();
                 
                 if (clsCommon.rptList != null)
-                    lstItemsPOS.ItemsSource = clsCommon.rptList;
+                    lstItemsPOS.ItemsSource = clsCommon.rpt;
 
                 InvoiceGrid.WidthRequest = clsCommon.Page_Width - 20;
                 InvoiceGrid.HeightRequest = clsCommon.Page_Height - 90;
@@ -335,9 +336,9 @@ namespace CyriRel.Views
         {
             try
             {
-                for (int ix = 0; ix < clsCommon.rpt.Count; ix++)
+                for (int ix = 0; ix < lstItemsPOS.ItemsSource.Count; ix++)
                 {
-                    if (clsCommon.rpt[ix].Id == id)
+                    if (((MobileItem)lstItemsPOS.ItemsSource[ix]).Id == id)
                     {
                         lstItemsPOS.SelectedIndex = ix;
                     }

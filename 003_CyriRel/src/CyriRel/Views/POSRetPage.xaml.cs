@@ -62,7 +62,7 @@ namespace CyriRel.Views
                         };
                         clsCommon.rpt.Add(item);
                     }
-                    itemListGrid.ItemsSource = clsCommon.rpt;
+                    itemListGrid.ItemsSource = clsCommon.rptList;
                 }
             }
             catch (Exception ex)
@@ -70,7 +70,7 @@ namespace CyriRel.Views
             }
             finally
             {
-                itemListGrid.ItemsSource = clsCommon.rpt;
+                itemListGrid.ItemsSource = clsCommon.rptList;
             }
             
         }
@@ -120,7 +120,7 @@ namespace CyriRel.Views
                         };
                         clsCommon.rpt.Add(item);
                     }
-                    itemListGrid.ItemsSource = clsCommon.rpt;
+                    itemListGrid.ItemsSource = clsCommon.rptList;
                 }
             }
             catch (Exception ex)
@@ -128,7 +128,7 @@ namespace CyriRel.Views
             }
             finally
             {
-                itemListGrid.ItemsSource = clsCommon.rpt;
+                itemListGrid.ItemsSource = clsCommon.rptList;
             }
         }
         void SearchButton_Clicked(object sender, System.EventArgs e)

@@ -71,10 +71,11 @@ namespace CyriRel.Views
                 }
                 else
                 {
-                    _viewModel.Print_Invoice_Data(compName, address, vatno, total, MyTax.Text, MyNumber.Text, MyDate.Date, MyTime.Time.ToString(), lang == "en" ? myCust.NameEnglish : myCust.NameOther);
+                    prnItems.Text = _viewModel.Print_Invoice_Data(compName, address, vatno, MyAmount.Text, MyTax.Text, MyNumber.Text, MyDate.Date, MyTime.Time.ToString(), lang == "en" ? myCust.NameEnglish : myCust.NameOther);
+                    DoPrintArea();
                   
                     var httpClient = new HttpClient();
-                    Stream stream = await httpClient.GetStreamAsync("https://www.antennahouse.com/hubfs/xsl-fo-sample/pdf/basic-link-1.pdf?hsLang=en");
+                    Stream stream = await httpClient.GetStreamAsync(Preferences.Get("LORMETROSamplePdfURL", "https://www.antennahouse.com/hubfs/xsl-fo-sample/pdf/basic-link-1.pdf?hsLang=en"));
                    
                     using (MemoryStream MyMemoryStream = new MemoryStream())
                     {
@@ -832,7 +833,7 @@ namespace CyriRel.Views
                             clsCommon.rpt.Add(rptMobileItem);
                         }
                     }
-                    itemListGrid.ItemsSource = clsCommon.rpt;
+                    itemListGrid.ItemsSource = clsCommon.rptList;
                 }
 
             }
@@ -842,7 +843,7 @@ namespace CyriRel.Views
             }
             finally
             {
-                itemListGrid.ItemsSource = clsCommon.rpt;
+                itemListGrid.ItemsSource = clsCommon.rptList;
             }
         }
         private void EditUserItem(object sender, EventArgs e)

@@ -66,7 +66,7 @@ namespace CyriRel.Views
 
 
                     }
-                    itemListGrid.ItemsSource = clsCommon.rpt;
+                    itemListGrid.ItemsSource = clsCommon.rptList;
 
                 }
             }
@@ -75,7 +75,7 @@ namespace CyriRel.Views
             }
             finally
             {
-                itemListGrid.ItemsSource = clsCommon.rpt;
+                itemListGrid.ItemsSource = clsCommon.rptList;
             }
         }
 
@@ -124,7 +124,7 @@ namespace CyriRel.Views
                         };
                         clsCommon.rpt.Add(m1);
                     }
-                    itemListGrid.ItemsSource = clsCommon.rpt;
+                    itemListGrid.ItemsSource = clsCommon.rptList;
 
                 }
             }
@@ -133,7 +133,7 @@ namespace CyriRel.Views
             }
             finally
             {
-                itemListGrid.ItemsSource = clsCommon.rpt;
+                itemListGrid.ItemsSource = clsCommon.rptList;
             }
         }
 

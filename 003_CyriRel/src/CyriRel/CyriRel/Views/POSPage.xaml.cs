@@ -50,7 +50,7 @@ namespace CyriRel.Views
                         };
                         clsCommon.rpt.Add(ol);
                     }
-                    itemListGrid.ItemsSource = clsCommon.rpt;
+                    itemListGrid.ItemsSource = clsCommon.rptList;
                 }
             }
             catch (Exception)
@@ -58,7 +58,7 @@ namespace CyriRel.Views
             }
             finally
             {
-                itemListGrid.ItemsSource = clsCommon.rpt;
+                itemListGrid.ItemsSource = clsCommon.rptList;
             }
         }
 

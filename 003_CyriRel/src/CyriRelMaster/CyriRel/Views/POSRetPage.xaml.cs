@@ -208,11 +208,12 @@ namespace CyriRel.Views
 
                 MyNumber.Text = (await appService.NextInvoiceNumber()).ToString();
                 await clsCommon.LoadCategoryList(false);
+                MyCategoryList.ItemsSource = clsCommon.CategoryList;
                 await clsCommon.LoadItemsList(false);
                 await clsCommon.LoadCustomersList(false);
                 if (clsCommon.rptList != null)
                 {
-                    lstItemsPOS.ItemsSource = clsCommon.rptList;
+                    lstItemsPOS.ItemsSource = clsCommon.rpt;
                 }
                 InvoiceGrid.WidthRequest = clsCommon.Page_Width - 20;
                 InvoiceGrid.HeightRequest = clsCommon.Page_Height - 90;
@@ -231,9 +232,9 @@ namespace CyriRel.Views
         {
             try
             {
-                for (int i = 0; i < clsCommon.rpt.Count; i++)
+                for (int i = 0; i < lstItemsPOS.ItemsSource.Count; i++)
                 {
-                    if (clsCommon.rpt[i].Id == id)
+                    if (((MobileItem)lstItemsPOS.ItemsSource[i]).Id == id)
                     {
                         lstItemsPOS.SelectedIndex = i;
                     }

@@ -908,6 +908,7 @@ namespace CyriRel.ViewModels
         public void OnAddItemListViewClicked()
         {
             IsMultiSelected = false;
+            ItemListImage = clsCommon.rptList;
             if (ItemListImage.Count != 0)
             {
                 for (int j = 0; j < ItemListImage.Count; j++)

@@ -138,6 +138,8 @@ namespace CyriRel.Views
         {
             clsCommon.TransactionTypeCode = Core.Common.Enums.enInvTransactionType.POS_Form;
             InitializeComponent();
+            lstUserItems.ItemTemplate = new DataTemplate(new ad().LoadDataTemplate);
+            itemListGrid.ItemTemplate = CreateItemTemplate();
 
             try
             {
@@ -282,13 +284,14 @@ namespace CyriRel.Views
 
                
                 await clsCommon.LoadCategoryList(false);
+                MyCategoryList.ItemsSource = clsCommon.CategoryList;
                 await clsCommon.LoadItemsList(false);
                 await clsCommon.LoadCustomersList(false);
 
 
                 if ((clsCommon.rptList) != null)
                 {
-                    lstItemsPOS.ItemsSource = clsCommon.rptList;
+                    lstItemsPOS.ItemsSource = clsCommon.rpt;
                 }
 
                 InvoiceGrid.WidthRequest = clsCommon.Page_Width - 20;
@@ -317,9 +320,9 @@ namespace CyriRel.Views
         {
             try
             {
-                for (int i = 0; i < clsCommon.rpt.Count; i++)
+                for (int i = 0; i < lstItemsPOS.ItemsSource.Count; i++)
                 {
-                    if (clsCommon.rpt[i].Id == id)
+                    if (((MobileItem)lstItemsPOS.ItemsSource[i]).Id == id)
                     {
                         lstItemsPOS.SelectedIndex = i;
                     }

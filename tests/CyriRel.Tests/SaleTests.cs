@@ -1,0 +1,104 @@
+using System.IO;
+using System.Linq;
+using CyriRel.Views;
+using Xamarin.Essentials;
+using Xunit;
+
+namespace CyriRel.Tests
+{
+    [Collection("phone")]
+    public class SaleTests
+    {
+        // adds the three items of the sale: by code, by name (two of them), and from the browser's Dairy category
+        static void AddThreeItems(PhoneRun run)
+        {
+            run.Do("tap posBTN2", "type ItemCode 00000000001001", "tap ItemCode", "tap posBTN4",
+                "type ItemCode croissant", "tap ItemCode", "type ItemQty 2", "tap posBTN4", "tap posBTN6",
+                "tap posBTN1", "pick MyCategoryList Dairy", "check itemListGrid 1", "tap posBTN10");
+        }
+
+        [Fact]
+        public void SaleOfThreeItemsIsPrintedSavedToTheServerAndANewInvoiceFollows()
+        {
+            using (var run = new PhoneRun())
+            {
+                run.LoginAndLoadCaches();
+                run.Do("tap Sale");
+                AddThreeItems(run);
+                run.Do("select lstUserItems 1", "tap Edit", "type ItemQty 3", "tap posBTN5");
+                Assert.Contains("Net: 25.50", run.Do("show"));
+
+                run.Do("tap posBTN3", "pick MyCustomerList 'Al Noor'");
+                var printed = run.Do("tap posBTN9");
+                Assert.Contains("[print]   prnItems", printed);
+                Assert.Contains("Customer: Al Noor Supermarket", printed);
+                Assert.Contains("Total: 25.50", printed);
+                Assert.True(File.Exists(Path.Combine(FileSystem.AppDataDirectory, "lormetroSale.pdf")));
+
+                run.Do("tap posBTN8");
+                var saved = run.Server(api => api.GetMobileInvoiceListAsync()).Single();
+                var rows = run.Server(api => api.GetMobileInvoiceAsync(saved.Id)).Details.OrderBy(d => d.RowNumber).ToList();
+                Assert.Equal(new[] { "00000000001001", "00000000002003", "00000000003002" }, rows.Select(r => r.Code));
+                Assert.Equal(new[] { 1m, 3m, 1m }, rows.Select(r => r.Qty));
+                Assert.Equal(25.50m, saved.InvoiceNet);
+                Assert.Equal(1, saved.InvoiceNumber);
+                Assert.Contains("MyNumber (disabled) = \"2\"", run.Do("tap posBTN3", "show"));
+            }
+        }
+
+        [Fact]
+        public void EmptyInvoiceIsRefused()
+        {
+            using (var run = new PhoneRun())
+            {
+                run.LoginAndLoadCaches();
+                var said = run.Do("tap Sale", "tap posBTN3", "tap posBTN8");
+                Assert.Contains("There is no data to save ?", said);
+                Assert.Empty(run.Server(api => api.GetMobileInvoiceListAsync()));
+            }
+        }
+
+        [Fact]
+        public void InvoiceSavedOfflineIsSentAfterTheNextLogin()
+        {
+            using (var run = new PhoneRun())
+            {
+                run.LoginAndLoadCaches();
+                run.Do("tap Logout", "offline", "type loginText1 admin", "type loginText2 admin123", "tap loginBtn1", "tap Sale");
+                AddThreeItems(run);
+                run.Do("tap posBTN3", "tap posBTN8", "back", "tap Logout");
+                Assert.Empty(run.Server(api => api.GetMobileInvoiceListAsync()));
+
+                run.Do("online", "type loginText1 admin", "type loginText2 admin123", "tap loginBtn1", "wait 2");
+                var sent = run.Server(api => api.GetMobileInvoiceListAsync()).Single();
+                Assert.Equal(21m, sent.InvoiceNet);
+            }
+        }
+
+        [Fact]
+        public void EnglishPrintGoesToTheBluetoothPrinterAndHtmlPrintToTheWebPrinter()
+        {
+            using (var run = new PhoneRun())
+            {
+                run.LoginAndLoadCaches();
+                run.Do("tap Settings", "type MyCompanyName 'Syrenia Co'", "type MyVATNumber 300123", "check Switch#3", "pick PrnDevice 1", "tap settingsBtn1", "back",
+                    "tap Sale", "tap posBTN2", "type ItemCode 00000000001001", "tap ItemCode", "tap posBTN4", "tap posBTN6", "tap posBTN3");
+                var printed = run.Do("tap posBTN9");
+                Assert.Contains("[printer BT-Printer-58mm] Syrenia Co", printed);
+                Assert.Contains("[printer BT-Printer-58mm] VAT Number: 300123", printed);
+                // the QR string: seller, VAT number, time, total and tax as TLV fields, in base 64
+                const string qrLine = "[printer BT-Printer-58mm] QR ";
+                var qr = printed.Split('\n').Single(l => l.StartsWith(qrLine)).Substring(qrLine.Length).Trim();
+                var tlv = System.Convert.FromBase64String(qr);
+                Assert.Equal("Syrenia Co", System.Text.Encoding.UTF8.GetString(tlv, 2, tlv[1]));
+                Assert.Equal("300123", System.Text.Encoding.UTF8.GetString(tlv, 4 + tlv[1], tlv[3 + tlv[1]]));
+
+                run.Do("back", "tap Settings", "check Switch#3", "check Switch#5", "tap settingsBtn1", "back",
+                    "tap Sale", "tap posBTN2", "type ItemCode 00000000001001", "tap ItemCode", "tap posBTN4", "tap posBTN6", "tap posBTN3");
+                printed = run.Do("tap posBTN9");
+                Assert.Contains("[web print]", printed);
+                Assert.Contains("<td style='width:50%; border:0px solid black;text-align:left;'>Mineral Water 600 ml</td>", printed);
+            }
+        }
+    }
+}
