@@ -550,5 +550,85 @@ namespace SYRENIA.Client.Common.Services
                 }
             }
         }
+
+        private async Task<string> NextVoucherNumberAsync(byte Ttp)
+        {
+            var SI = visModule._visServerInfo;
+            var constring = "Data Source=" + SI.IPadderss + ";Initial Catalog = " + SI.Dbase + ";User Id =" + SI.User +
+                            ";Password =" + SI.Password + ";Connection Timeout=" + tOut.ToString();
+            var tableName = Ttp == 1 ? "tblCashPayment" : Ttp == 2 ? "tblCashReceipt" : "tblTakePayment";
+            var TheNumber = "1";
+
+            Db_Connect(constring);
+            var dt = GetData(constring, "Select Max(Convert(int, [Pnum])) As MaxNum From " + tableName + " Where PType=" + Ttp.ToString() + ";");
+            if (dt.Rows.Count > 0 && !(dt.Rows[0]["MaxNum"] is DBNull))
+            {
+                TheNumber = (ToInt64(dt.Rows[0]["MaxNum"]) + 1).ToString();
+            }
+
+            return TheNumber;
+        }
+
+        private int Get_PID_P(Guid Gid)
+        {
+            return Get_PID("tblCashPayment", Gid);
+        }
+
+        private int Get_PID_R(Guid Gid)
+        {
+            return Get_PID("tblCashReceipt", Gid);
+        }
+
+        private int Get_PID_Pr(Guid Gid)
+        {
+            return Get_Ent_IID(Gid);
+        }
+
+        private int Get_PID(string tableName, Guid Gid)
+        {
+            var dt = GetAnyDataTable("Select PID From " + tableName + " Where (GUID ='" + Gid.ToString() + "')");
+            if (dt != null && dt.Rows.Count >= 1)
+            {
+                return ToInt32(dt.Rows[0]["PID"]);
+            }
+            return 0;
+        }
+
+        private async Task<bool> AddItemsToMovesSql(VisTakePaymentInfo voucher)
+        {
+            var tableName = voucher.GetTtp == 1 ? "tblCashPaymentMoves" : voucher.GetTtp == 2 ? "tblCashReceiptMoves" : "tblTakePaymentMoves";
+            try
+            {
+                foreach (var item in voucher.GetEnt_LS)
+                {
+                    using (var cmd = new SqlCommand("INSERT INTO " + tableName + " ([VID], [AID], [Comp], [Note], [Dval], [Deb], [Cred], [Quant], [Price], [UserID], [LastDate], [Notelog], [DateAdd]) VALUES " +
+                        "(@VID, @AID, @Comp, @Note, @Dval, @Deb, @Cred, @Quant, @Price, @UserID, @LastDate, @Notelog, @DateAdd)", visModule.DB_SQLConn, visModule.mySqlTrans))
+                    {
+                        cmd.Parameters.AddWithValue("@VID", voucher.GetPID);
+                        cmd.Parameters.AddWithValue("@AID", voucher.GetTtp == 2 ? item.GetAIDcredit : item.GetAIDdebt);
+                        cmd.Parameters.AddWithValue("@Comp", 30);
+                        cmd.Parameters.Add("@Note", SqlDbType.VarChar).Value =
+                            item.GetNote != null && item.GetNote != string.Empty
+                                ? item.GetNote
+                                : (object) DBNull.Value;
+                        cmd.Parameters.AddWithValue("@Dval", true);
+                        cmd.Parameters.AddWithValue("@Deb", voucher.GetTtp == 2 ? 0 : item.GetTotal);
+                        cmd.Parameters.AddWithValue("@Cred", voucher.GetTtp == 2 ? item.GetTotal : 0);
+                        cmd.Parameters.AddWithValue("@Quant", 1);
+                        cmd.Parameters.AddWithValue("@Price", item.GetTotal);
+                        cmd.Parameters.AddWithValue("@UserID", visModule._mUserID);
+                        cmd.Parameters.AddWithValue("@LastDate", DateTime.Now);
+                        cmd.Parameters.AddWithValue("@Notelog", visModule.G_AppVer);
+                        cmd.Parameters.AddWithValue("@DateAdd", DateTime.Now);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
     }
 }

@@ -871,6 +871,7 @@ namespace SYRENIA.Client.Common.Services
                 else
                 {
                     result = await visDbase.GetItemCategories();
+                    await visDatabase.ReloadAllItemCategoriesAsync(result);
                 }
                 return result;
             }
@@ -895,6 +896,7 @@ namespace SYRENIA.Client.Common.Services
                 else
                 {
                     result = await visDbase.LoadItemsList();
+                    await visDatabase.ReloadAllItemsAsync(result);
                 }
                 return result;
             }
@@ -919,6 +921,7 @@ namespace SYRENIA.Client.Common.Services
                 else
                 {
                     result = await visDbase.LoadCustomersList();
+                    await visDatabase.ReloadAllCusomerAsync(result);
                 }
                 return result;
             }
@@ -1067,6 +1070,7 @@ namespace SYRENIA.Client.Common.Services
                         result = await visDbase.LoadOrderPropertyList(36);
                     }
                     SYRENIA.Client.Common.Models.visModule.OrderPropertyList = result;
+                    await visDatabase.ReloadLoadOrderPropertyList(SYRENIA.Client.Common.Models.visModule.OrderPropertyList);
                 }
                 else
                 {

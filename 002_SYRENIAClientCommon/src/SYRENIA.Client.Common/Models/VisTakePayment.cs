@@ -51,7 +51,41 @@ namespace SYRENIA.Client.Common.Models
         public int GetFUserID { get; set; }
         public int GetTUserID { get; set; }
         public int GetDState { get; set; }
-        public string GetDrem { get; set; }
+        public string GetDRem { get; set; }
+        public Guid GetGUID { get; set; } = Guid.NewGuid();
+        public int GetTtp { get; set; }
+        public string GetNum { get; set; }
+        public int GetPubNum { get; set; }
+        public DateTime GetDate { get; set; }
+        public DateTime GetDueDate { get; set; }
+        public double GetTotalNet { get; set; }
+        public int GetAccMain { get; set; }
+        public int GetOposit { get; set; }
+        public double GetRate { get; set; }
+        public int GetMatCnt { get; set; }
+        public double GetProfit { get; set; }
+        public string GetRefrens { get; set; }
+        public int GetCashID { get; set; }
+        public int GetLimiteID { get; set; }
+        public double GetPayment2 { get; set; }
+        public int GetSubNum { get; set; }
+        public int GetSessionID { get; set; }
+        public string GetC_Time { get; set; }
+        public int GetVtype { get; set; }
+        public int GetVid { get; set; }
+        public DateTime GetVDate { get; set; }
+        public int GetAccNo { get; set; }
+        public int GetUser { get; set; }
+        public string GetDocNo { get; set; }
+        public double GetVal { get; set; }
+        public double GetCcRate { get; set; }
+        public int GetForType { get; set; }
+        public int GetBookType { get; set; }
+        public int GetBookNo { get; set; }
+        public int GetCashG { get; set; }
+        public int GetNoteToCash { get; set; }
+        public int GetPosNo { get; set; }
+        public int GetDrawerNo { get; set; }
 
     }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 
@@ -42,6 +43,9 @@ namespace SYRENIA.Client.Common.Models
         public static int GetIsMain = 0;
         public static int GetIsOffline = 0;
         public static VisLoginInfo loginInfo;
+        public static DateTime _mNowDateTime => DateTime.Now;
+        public static int _mUserID => GetUID;
+        public static string G_AppVer = typeof(visModule).Assembly.GetName().Version.ToString();
 
         // users list
         public static List<VisUser> UserList = new List<VisUser>();

@@ -40,6 +40,7 @@ namespace SYRENIA.Client.Common.Models
         public string GetBranchName { get; set; }
         public bool GetUserIsLogin {get;set;}
         public bool GetDbIsConnect { get; set; }
+        public string GetUserName => visModule.GetUserName;
 
 
     }

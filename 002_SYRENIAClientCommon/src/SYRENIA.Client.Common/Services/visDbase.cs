@@ -262,6 +262,42 @@ namespace SYRENIA.Client.Common.Services
             }
         }
 
+        private static long ToInt64(object value)
+        {
+            try
+            {
+                return Convert.ToInt64(ToDouble(value));
+            }
+            catch
+            {
+                return 0;
+            }
+        }
+
+        private static byte ToByte(object value)
+        {
+            try
+            {
+                return Convert.ToByte(ToInt32(value));
+            }
+            catch
+            {
+                return 0;
+            }
+        }
+
+        private static DateTime ToDate(object value)
+        {
+            try
+            {
+                return Convert.ToDateTime(value);
+            }
+            catch
+            {
+                return DateTime.MinValue;
+            }
+        }
+
         private static string ToString(object value)
         {
             string retVal = "";
@@ -414,94 +450,49 @@ namespace SYRENIA.Client.Common.Services
 
         public async Task<List<VisUser>> LoadUsers(string UserName, string Password)
         {
-            List<VisUser> userList = new List<VisUser>();
-            return userList;
+            return await Login(UserName, Password);
         }
 
 
         public async Task<List<VisMobileItemCategory>> GetItemCategories()
         {
-            List<VisMobileItemCategory> CategoryList = new List<VisMobileItemCategory>();
-            await Task.Run(() =>
-            {
-            });
-            return CategoryList;
+            return await MobileItemsCategory();
         }
 
         public async Task<List<VisPropInvoiceList>> GetAllPropInvoiceListAsync()
         {
-            List<VisPropInvoiceList> _visPropInvoiceList = new List<VisPropInvoiceList>();
-            await Task.Run(() =>
-            {
-            });
-            return _visPropInvoiceList;
+            return await LoadPropInvoice();
         }
 
         public async Task<List<VisMobileItem>> GetItemByCodeAsync(string code)
         {
-            List<VisMobileItem> ItemList = new List<VisMobileItem>();
-            await Task.Run(() =>
-            {
-            });
-            return ItemList;
-
+            return await GetItems(code);
         }
 
         public async Task<List<VisMobileItem>> GetItemByNameAsync(string code)
         {
-            List<VisMobileItem> ItemList = new List<VisMobileItem>();
-            await Task.Run(() =>
-            {
-            });
-            return ItemList;
+            return await GetItems(code, 0);
         }
 
 
         public async Task<string> NextInvoiceNumber(string Book, int GetTp, int GetPropId, string FNum)
         {
-            string ret1 = "0";
-            string invNum = "";
-            try
-            {
-                ret1 = invNum;
-                await Task.Run(() =>
-                {
-                });
-
-                return ret1;
-
-            }
-            catch
-            {
-                return ret1;
-            }
+            return await FindInvoiceNoAsync(GetPropId, GetTp, FNum);
         }
 
         public async Task<List<VisMatUnits>> LoadItemUnitsList()
         {
-            List<VisMatUnits> unitsList = new List<VisMatUnits>();
-            await Task.Run(() =>
-            {
-            });
-            return unitsList;
+            return await GetMatUnits();
         }
 
         public async Task<List<VisMobileItem>> LoadItemsList()
         {
-            List<VisMobileItem> ItemList = new List<VisMobileItem>();         
-            await Task.Run(() => 
-             {
-            });
-            return ItemList;
+            return await GetMobileItems();
         }
 
         public async Task<List<VisMobileItem>> LoadItemsListFromCategory(int categoryId)
         {
-            List<VisMobileItem> ItemList = new List<VisMobileItem>();
-            await Task.Run(() =>
-            {
-            });
-            return ItemList;
+            return await GetAllItemsWithCategoryId(categoryId);
         }
 
         public async Task<List<VisMobileItem>> LoadItemsListFromSearch(string txtSearch)
@@ -592,77 +583,41 @@ namespace SYRENIA.Client.Common.Services
 
         public async Task<List<VisMobileCustomer>> LoadCustomersList()
         {
-            List<VisMobileCustomer> CustomerList = new List<VisMobileCustomer>();
-            return CustomerList;
+            return await GetAllCustomers();
         }
 
 
         public async Task<List<VisCurrencyInfo>> LoadCurrencyList()
         {
-            List<VisCurrencyInfo> _visCurrencyInfos = new List<VisCurrencyInfo>();
-            await Task.Run(() =>
-            {
-            });
-            return _visCurrencyInfos;
+            return await GetAllCurreny();
         }
 
 
         public async Task<List<VisAccountDef>> LoadAccountDefList()
         {
-            List<VisAccountDef> _visAccountDef = new List<VisAccountDef>();
-            await Task.Run(() =>
-            {
-            });
-            return _visAccountDef;
+            return await GetAllAccDefinitions();
         }
 
         public async Task<List<VisAccounts>> LoadAccountsList()
         {
-            List<VisAccounts> _visAccounts = new List<VisAccounts>();
-            await Task.Run(() =>
-            {
-            });
-            return _visAccounts;
+            return await GetAllAccounts();
         }
 
 
         public async Task<List<VisPropVoucherList>> LoadAllVoucherProperty()
         {
-            List<VisPropVoucherList> visPropVoucherLists = new List<VisPropVoucherList>();
-            return visPropVoucherLists;
+            return await GetPropVoucherList();
         }
 
 
         public async Task<string> GetMaxNumVoucher(string Book, int GetTp, int GetPropId, string FNum)
         {
-            string ret1 = "0";
-            string invNum = "";
-            try
-            {
-                ret1 = invNum;
-                await Task.Run(() =>
-                {
-                });
-
-                return ret1;
-
-            }
-            catch
-            {
-                return ret1;
-            }
-
+            return await GetInvoiceNumberAsync(GetPropId, GetTp, FNum);
         }
 
         public async Task<List<VisPropertyInfo>> LoadOrderPropertyList(int tp)
         {
-            List<VisPropertyInfo> visPropertyInfo = new List<VisPropertyInfo>();
-
-            await Task.Run(() =>
-            {
-            }
-            );
-            return visPropertyInfo;
+            return await GetPropOrdersIDAServer(tp);
         }
 
 
@@ -711,288 +666,7 @@ namespace SYRENIA.Client.Common.Services
         }
         public async Task<int> AddInvoiceAsync(VisInvoiceInfo invoice)
         {
-            VisInvoiceInfo pVis;
-            VisGLMat pMat = null;
-            string conn = "";
-            string srvip= "";
-            string ddbnm = "";
-            string duser= "";
-            string dpasw = "";
-            string strTerm ="";
-
-            int i, ITP = invoice.ITP, Debt = 0, Credit = 0, PayPers, AccCHT, AccPay, InvCur, PayCur;
-            int accCur = 0, Inv_Mode=0, pPayMode=0;
-            int AccId, PrnDay, IID;
-
-            double PriceAll, TaxAll = 0;
-            double ItemDisPer, mx;
-            double curFact, mInvCurRate;
-            double theTax, theBatch;
-            double thePrice, thePayPrice, thePayDiscount;
-            int QQty;
-
-            double Qty;
-            int UnitID;
-
-            int AccQtyD = 0, AccQtyC = 0, AccTaxD = 0, AccTaxC = 0, AccBayQtyD = 0, AccBayQtyC = 0, AccBayTaxD = 0, AccBayTaxC = 0, AccBayGR = 0, AccPayD = 0, AccnAmount = 0, AccDiscountD = 0, AccDiscountC = 0, AccSaleGR = 0, AccSaleQtyD = 0, AccSaleQtyC = 0, AccSaleTaxD = 0, AccSaleTaxC = 0;
-
-            int vAccPayD = 0, vAccPayC = 0, vAccArrvD = 0, vAccArrvC = 0, vAccBayQtyD = 0, vAccBayQtyC = 0, vAccBayTaxD = 0, vAccBayTaxC = 0, vAccBayGR = 0, vAccArrvGR = 0;
-
-            string sql, fld;
-            string Srl1 = "", Srl2 = "", Srl3 = "", Kind = "", ValTblFields = "";
-
-            int ReturnMatID;
-            int IsLastPrice = 0, IsMinPrice = 0;
-
-            double LCost = 0;
-
-            string _OTpMode; string _Unit_Other;
-            int _TpType, _Other_ID;
-            int _vbInc2Lst; int _InvTP;
-            int _OpT; var acc = 0; int grp = 0; int mod = 0;
-
-            int TransId;
-
-            try
-            {
-                visServerInfo visServerInfo;
-                visServerInfo = visModule._visServerInfo;
-
-                srvip = visServerInfo.IPadderss;
-                ddbnm = visServerInfo.Dbase;
-                duser = visServerInfo.User;
-                dpasw = visServerInfo.Password;
-
-                var IsWinAuth = "0" == "1" ? ";Integrated Security=True" : "";
-
-                conn = "Data Source=" + srvip + ";" + "Initial Catalog = " + ddbnm + ";" + "User Id =" + duser + ";" + "Password =" + dpasw + ";" + "Connection Timeout=" + tOut + IsWinAuth;
-
-                Db_Connect(conn);
-
-                if (visModule.DB_SQLConn.State == ConnectionState.Open)
-                {
-                    Guid orderGid = Guid.NewGuid();
-
-                    invoice.Guid = orderGid;
-                    invoice.GuidValue = orderGid.ToString();
-
-                    PriceAll = 0;
-
-                    ReturnMatID = 0;
-
-                    if (!invoice.IS_return)
-                    {
-                        //پیدا کردن شماره حسابهاي بدهکاري و واریز وجه نقد
-                        Get_Acc_ForInvoice(invoice.ITP, out Debt, out Credit, out PayPers, out AccCHT, out AccPay, invoice.Affected_In_Balance);
-
-                        //پیدا کردن برخي پیش فرضها
-                        Get_Invoice_Pre_Options(invoice.ITP, out accCur, out Inv_Mode, out pPayMode);
-
-                        //پیدا کردن اطلاعات پایانه فروش یا پایانه خرید با توجه به شماره انبار میزان انبار
-                        Get_Term_From_WareHouse(invoice.ITP, out AccId, out PrnDay, ref pPayMode, invoice.WAREID.ToString());
-
-                        //نقل قول فاکتور در توضیحات
-                        strTerm = invoice.Narration;
-
-                        //پیدا کردن شماره فاکتور به صورت خودکار
-                        invoice.Invoice_Number = visPublic.NextInvoiceNumber(invoice.BOOK, invoice.ITP, invoice.WAREID, invoice.Narration);
-
-                        invoice.Invoice_Name = visPublic.InvoiceName(invoice.ITP);
-
-
-                    }
-                    else
-                    {
-                        InvCur = 0; PayCur = 0;
-                    }
-
-                    invoice.INCURR = accCur;
-                    invoice.INCURRRATE = 1;
-                    invoice.PayMode = pPayMode;
-
-                    //ذخیره اولیه هدر فاکتور در بانک اطلاعاتي
-                    var vv = Primary_Save_Invoice(conn, invoice, strTerm);
-
-                    if(string.IsNullOrEmpty(vv)) { return 0; }
-
-                    IID = Get_IID_Invoice(invoice.ITP);
-                    TransId = IID;
-
-                    //ذخیره جزئیات فاکتور در بانک اطلاعاتي
-                    int WLocIIDOut = Get_Location_By_WareID_From_Employee(invoice.WAREID, 0);
-                    int WLocIIDIn = 0;
-                    if(invoice.TransType ==2) { WLocIIDIn = Get_Location_By_WareID_From_Employee(invoice.Target_Warehouse_ID, 0); }
-
-                    for (i = 0; i<= invoice.Matsno.Count -1; i++)
-                    {
-                        if (invoice.IS_return == false)
-                        {
-                            pMat= new VisGLMat();
-                            pMat = invoice.Matsno[i];
-                        }
-                        else
-                        {
-                            pMat = new VisGLMat();
-                            pMat = invoice.Matsno[i];
-                        }
-
-                        #region
-
-                        Get_Information_GetItems(invoice.ITP, debt: ref Debt, credit: ref Credit, acc: ref acc, ref grp, ref IsLastPrice, ref IsMinPrice, ref mod);
-
-                        //نحوه خواندن اطلاعات اصلي کالا
-                        QQty = 1;
-                        Qty = pMat.Amount;
-                        UnitID = 0;
-
-                        var state = conn_for_GetItem(@"SELECT        case WHEN '" + invoice.ITP + "' IN (22, 23, 26, 27, 33, 39, 42, 43) THEN TPq1 ELSE BPq1 END AS pPq1, CASE WHEN '" + invoice.ITP + "' IN (22, 23, 26, 27, 33, 39, 42, 43) THEN TPq2 ELSE BPq2 END AS pPq2, CASE WHEN '" + invoice.ITP + "' IN (22, 23, 26, 27, 33, 39, 42, 43) THEN TPGr1 ELSE BPGr1 END AS pPGr1, CASE WHEN '" + invoice.ITP + "' IN (22, 23, 26, 27, 33, 39, 42, 43) THEN TPGr2 ELSE BPGr2 END AS pPGr2" +
-                                   " , CASE WHEN '" + invoice.ITP + "' IN (22, 23, 26, 27, 33, 39, 42, 43) THEN STD ELSE BTD END AS pTD, CASE WHEN '" + invoice.ITP + "' IN (22, 23, 26, 27, 33, 39, 42, 43) THEN SR1 ELSE BR1 END AS pR1, CASE WHEN '" + invoice.ITP + "' IN (22, 23, 26, 27, 33, 39, 42, 43) THEN SR2 ELSE BR2 END AS pR2 , CASE WHEN '" + invoice.ITP + "' IN (22, 23, 26, 27, 33, 39, 42, 43) THEN SR3 ELSE BR3 END AS pR3,	 MIN_Z AS MinZ, MAX_Z AS MaxZ, PRICE_Z AS MRate, ID_RETURN AS Return_MatId, * " +
-                                   " FROM            vwGL_Mat where ID = " + pMat.ItemID, ref ReturnMatID, ref LCost, out _OTpMode, out _TpType, out _Other_ID, out _vbInc2Lst);
-
-                        ItemDisPer = pMat.DiscountPercent;
-                        
-                        if(_vbInc2Lst == 1) { _Unit_Other = UnitID.ToString(); }
-                        UnitID = 0;
-
-                        AccQtyD = 0;    AccQtyC = 0;    AccTaxD = 0;    AccTaxC= 0;
-                        AccBayQtyD = 0; AccBayQtyC = 0; AccBayTaxD = 0;    AccBayTaxC = 0;    AccBayGR = 0;
-                        AccPayD = 0;    AccnAmount = 0;
-                        vAccPayD = 0;   vAccPayC = 0;   vAccArrvD = 0;  vAccArrvC = 0;      vAccBayQtyD= 0;  vAccBayQtyC = 0;   vAccBayTaxD = 0;  vAccBayTaxC = 0;  vAccBayGR= 0;  vAccArrvGR= 0;
-
-                        AccDiscountD = 0;    AccDiscountC = 0;    AccSaleGR = 0;    AccSaleQtyD = 0;    AccSaleQtyC = 0;    AccSaleTaxD = 0;    AccSaleTaxC = 0;
-
-                        thePrice = pMat.Price;
-                        thePayPrice = thePrice;
-
-                        thePayDiscount = thePayPrice * (ItemDisPer / 100.00);
-
-                        curFact = 1;
-                        mInvCurRate = curFact;
-
-                        Inv_Mode = 10;
-
-                        theTax = 0;
-                        theBatch = 0;
-
-                        theTax = pMat.Amount * pMat.Price * (pMat.Tax / 100);
-
-                        int ReturnSrl = 0; int Calc_Mode = 10;
-
-                        if (invoice.IS_return == false)
-                        {
-                            if ((invoice.ITP == 21) || (invoice.ITP == 33))
-                            {
-                                Calc_Mode = -1;
-                                ReturnSrl = pMat.ReturnedNoSrl;
-                            }
-
-                            
-
-                        } else {    Get_Tax_Rate(pMat.ItemID, ref Calc_Mode);   }
-
-
-                        Get_Other_information_GetItems(invoice.ITP, Credit, pMat, ref Srl1, ref Srl2, ref Srl3, ref Kind, ref ValTblFields);
-
-                        SaveGLMat(pMat, invoice, Srl1, Srl2, Srl3, Calc_Mode, Kind, ValTblFields, thePrice, thePayPrice, thePayDiscount, IID, ReturnSrl);
-
-                        //تغییر موجودي کالاها رو جدول موجودي انبارها
-
-                        if (invoice.ITP == 33)
-                        {
-                            Update_Location_Item(invoice.ITP, Outgoing_Warehouse: pMat.WAREID, UnitID: 0, pMat: pMat, Locgood: WLocIIDOut, LoOutgoing_Good: WLocIIDIn);
-                        } else {
-                            Update_Location_Item(invoice.ITP, Outgoing_Warehouse: pMat.WAREID, UnitID: 0, pMat: pMat, Locgood: WLocIIDOut, LoOutgoing_Good: WLocIIDIn);
-                        }
-                        if(pMat.Target_Warehouse_ID !=0)
-                        {
-                            Update_Location_Item(invoice.ITP, Outgoing_Warehouse: pMat.Target_Warehouse_ID, UnitID: 0, pMat: pMat, Locgood: WLocIIDIn, LoOutgoing_Good: WLocIIDIn);
-                        }
-
-
-                        if(pMat.IS_Service == 1)
-                        {
-                            Update_Goods(pMat.ItemID, ITP, Inv_Mode, Qty);
-                        }
-
-                        if(IsMinPrice == 1)
-                        {
-                            UpdateMinPrice(pMat.ItemID, ITP, Inv_Mode, Qty, pMat.WAREID, pMat.Price);
-                        }
-                        if(IsLastPrice == 1)
-                        {
-                            UpdateLastPriceFromUnit(ITP, pMat.ItemID, UnitID, pMat.Price, pMat.WAREID);
-                        }
-
-                        PriceAll = PriceAll + thePrice;
-                        TaxAll = TaxAll + theTax;
-                        
-
-                        #endregion
-                    }
-
-                    if(ITP == 20) //'خرید
-                    {
-                        _accounting_for_invoice(debt : 10, credit: 0, AccQtyD, AccQtyC, AccTaxD, AccTaxC, AccBayQtyD, AccBayQtyC, AccBayTaxD, AccBayTaxC, AccBayGR, AccPayD, AccnAmount,
-                            AccDiscountD, AccDiscountC, AccSaleGR, AccSaleQtyD, AccSaleQtyC, AccSaleTaxD, AccSaleTaxC, vAccPayD, vAccPayC, vAccBayQtyD, vAccBayQtyC, vAccBayTaxD, vAccBayTaxC, vAccBayGR, vAccArrvD, vAccArrvC, vAccArrvGR, pMat, PriceAll, TaxAll);
-
-                        //accounting_Accounts_receivable_and_Term_of_sale  
-                        if (pMat.PrnDay == 0) { pMat.PrnDay = invoice.PrnDay; }
-                        if (pMat.PrnDay == 0) { pMat.PrnDay = 30; }
-                        pPayMode = invoice.PayMode;
-                        if(pPayMode == 0) { pPayMode = 1; }
-
-                        if((pPayMode == 1) && (pMat.PrnDay!=0))
-                        {
-                            _Accounts_receivable_and_Term_of_sale(pMat.ItemID, invoice, IID, TransId, pMat, 0,0,0);
-
-                        }
-                    }
-                    if (ITP == 21) //'برگشت از خرید
-                    {
-                        _accounting_for_invoice(debt: 10, credit: 0, AccQtyD, AccQtyC, AccTaxD, AccTaxC, AccBayQtyD, AccBayQtyC, AccBayTaxD, AccBayTaxC, AccBayGR, AccPayD, AccnAmount,
-                            AccDiscountD, AccDiscountC, AccSaleGR, AccSaleQtyD, AccSaleQtyC, AccSaleTaxD, AccSaleTaxC, vAccPayD, vAccPayC, vAccBayQtyD, vAccBayQtyC, vAccBayTaxD, vAccBayTaxC, vAccBayGR, vAccArrvD, vAccArrvC, vAccArrvGR, pMat, PriceAll, TaxAll);
-
-                        //accounting_Accounts_receivable_and_Term_of_sale  
-                        if (pMat.PrnDay == 0) { pMat.PrnDay = invoice.PrnDay; }
-                        if (pMat.PrnDay == 0) { pMat.PrnDay = 30; }
-                        pPayMode = invoice.PayMode;
-                        if (pPayMode == 0) { pPayMode = 1; }
-
-                        if ((pPayMode == 1) && (pMat.PrnDay != 0))
-                        {
-                            _Accounts_receivable_and_Term_of_sale(pMat.ItemID, invoice, IID, TransId, pMat, 0, 0, 0);
-
-                        }
-                    }
-
-                    if (ITP == 22) //'فروش 
-                    {
-                        _accounting_for_invoice(debt: 10, credit: 10, AccQtyD, AccQtyC, AccTaxD, AccTaxC, AccBayQtyD, AccBayQtyC, AccBayTaxD, AccBayTaxC, AccBayGR, AccPayD, AccnAmount,
-                            AccDiscountD, AccDiscountC, AccSaleGR, AccSaleQtyD, AccSaleQtyC, AccSaleTaxD, AccSaleTaxC, vAccPayD, vAccPayC, vAccBayQtyD, vAccBayQtyC, vAccBayTaxD, vAccBayTaxC, vAccBayGR, vAccArrvD, vAccArrvC, vAccArrvGR, pMat, PriceAll, TaxAll);
-
-                        //'--------------- حسابداری مانده حساب و ایجاد سند دریافت مشتري 
-                        if ((pPayMode == 0) && (invoice.Transaction == true))
-                        {
-                            _Accounts_receivable_and_Term_of_sale(pMat.ItemID, invoice, IID, TransId, pMat, 0, 0, 0);
-                        }
-
-
-                    }
-
-
-
-                    return 0;
-                }
-                else
-                {
-                    return 0;
-                }
-            }
-            catch (Exception)
-            {
-                return 0;
-            }
-            
+            return await SaveInvoiceAsync(invoice);
         }
 
         private void GetItemsInfo(int ITp, int Debt, int Credit, ref int Acc, ref int Gr, ref bool IsLastPrice, ref bool IsMinPrice, ref int Mode)

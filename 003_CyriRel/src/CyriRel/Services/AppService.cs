@@ -21,6 +21,10 @@ namespace CyriRel.Services
             api.baseURL = settings.LORMETROServer;
             database.Initiliaze(Path.Combine(
                     FileSystem.AppDataDirectory, "LORMETRODataV1.db"));            
+            visDbase = new visDbase();
+            visDatabase = new VisDatabase();
+            visDatabase.Initiliaze(Path.Combine(
+                    FileSystem.AppDataDirectory, "LORMETROVisDataV1.db"));
         }
 
         public override bool IsOnLine() {

@@ -122,6 +122,7 @@ namespace SYRENIA.Client.Common.Services
             await db.CreateTableAsync<VisAccountDef>();
             await db.CreateTableAsync<VisAccounts>();
             await db.CreateTableAsync<VisMatUnits>();
+            await db.CreateTableAsync<VisPropertyInfo>();
 
 
 

@@ -130,16 +130,16 @@ namespace SYRENIA.Client.Common.Services
                         sqlCommand.CommandType = CommandType.Text;
                         num10 = visMatMoves.GetMID;
                         num15 = visMatMoves.GetOpt2;
-                        if (!this.IsDate(visMatMoves.GetExpDate))
+                        if (!IsDate(visMatMoves.GetExpDate))
                             visMatMoves.GetExpDate = DateTime.Now.ToShortDateString();
                         str2 = visMatMoves.GetExpDate;
-                        str4 = this.MyNumToDate(visMatMoves.GetExpDate2);
+                        str4 = MyNumToDate(visMatMoves.GetExpDate2);
                         cpRice = visMatMoves.GetCPrice;
-                        if (this.IsDate(str2))
+                        if (IsDate(str2))
                             str2 = Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy");
                         else
                             str2 = Convert.ToString(new DateTime(DateTime.Now.Year, 12, 31));
-                        if (this.IsDate(str4))
+                        if (IsDate(str4))
                             str4 = Convert.ToDateTime((object)str4).ToString();
                         else
                             str4 = Convert.ToString(new DateTime(DateTime.Now.Year, 12, 31));
@@ -164,12 +164,12 @@ namespace SYRENIA.Client.Common.Services
                         str1 = item.GetIDate.ToString();
                         if (num17 == 0)
                         {
-                            dataTable = this.GetAnyDataTable("Select Price1, Price2, Price3 From tblMatPrices Where (MID= " + num10.ToString() + ")");
+                            dataTable = GetAnyDataTable("Select Price1, Price2, Price3 From tblMatPrices Where (MID= " + num10.ToString() + ")");
                             if (dataTable.Rows.Count >= 1)
                             {
-                                purchPrice = !Convert.ToBoolean(visMatMoves.GetPropOpt4 & Convert.ToInt64(Math.Pow(2.0, 19.0))) ? this.ToDouble(dataTable.Rows[0]["Price1"]) : visMatMoves.GetCPrice;
-                                num8 = this.ToDouble(dataTable.Rows[0]["Price2"]);
-                                num9 = this.ToDouble(dataTable.Rows[0]["Price3"]);
+                                purchPrice = !Convert.ToBoolean(visMatMoves.GetPropOpt4 & Convert.ToInt64(Math.Pow(2.0, 19.0))) ? ToDouble(dataTable.Rows[0]["Price1"]) : visMatMoves.GetCPrice;
+                                num8 = ToDouble(dataTable.Rows[0]["Price2"]);
+                                num9 = ToDouble(dataTable.Rows[0]["Price3"]);
                             }
                             else
                             {
@@ -197,14 +197,14 @@ namespace SYRENIA.Client.Common.Services
                                 str1 = visMatMoves.GetVdate;
                             if (visMatMoves.GetMatKind != 11)
                             {
-                                if (this.ToInt32(num15 & Convert.ToInt64(Math.Pow(2.0, 21.0))) == 0)
-                                    this.SaveAnyDataTable("UPDATE tblMats SET [Balance]=[Balance]+" + (num2 * num14).ToString() + " Where (MID= " + num10.ToString() + ")");
+                                if (ToInt32(num15 & Convert.ToInt64(Math.Pow(2.0, 21.0))) == 0)
+                                    SaveAnyDataTable("UPDATE tblMats SET [Balance]=[Balance]+" + (num2 * num14).ToString() + " Where (MID= " + num10.ToString() + ")");
                                 str3 = "";
                                 str3 = "IF Not Exists (Select MID,WID From tblMatBalance Where (MID= " + num10.ToString() + ") AND (WID= " + num4.ToString() + "))";
                                 str3 = str3 + "INSERT INTO tblMatBalance (MID,WID,Balance,FBalance,ExpDate,Ord,LastQuant,LastDate,LastPrice,Lic)VALUES(" + num10.ToString() + "," + num4.ToString() + "," + (num2 * num14).ToString() + "," + 0.ToString() + ",'" + Convert.ToDateTime((object)str1).ToString("MM/dd/yyyy") + "'," + 1.ToString() + "," + (num2 * num14).ToString() + ",'" + Convert.ToDateTime((object)str1).ToString("MM/dd/yyyy") + "'," + (num3 * num28).ToString() + "," + num19.ToString() + ")";
                                 str3 += "ELSE ";
                                 str3 = str3 + "UPDATE tblMatBalance SET [Balance]=[Balance]+" + (num2 * num14).ToString() + ",[LastQuant]=" + (num2 * num14).ToString() + ",[LastDate]='" + Convert.ToDateTime((object)str1).ToString("MM/dd/yyyy") + "',[LastPrice]=" + (num3 * num28).ToString() + " Where (MID =" + num10.ToString() + ")AND(WID =" + num4.ToString() + ")";
-                                this.SaveAnyDataTable(str3);
+                                SaveAnyDataTable(str3);
                             }
                         }
                         if (Convert.ToBoolean(num15 & Convert.ToInt64(Math.Pow(2.0, 4.0))))
@@ -216,33 +216,33 @@ namespace SYRENIA.Client.Common.Services
                                 case 32:
                                 case 34:
                                 case 42:
-                                    if (this.IsDate(str2))
+                                    if (IsDate(str2))
                                     {
                                         s = " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ") And (ExpDate = '" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "');";
                                         if (num17 == 0)
                                         {
-                                            dataTable = this.GetAnyDataTable("Select * From tblMatExpBalance " + s);
+                                            dataTable = GetAnyDataTable("Select * From tblMatExpBalance " + s);
                                             if (dataTable.Rows.Count <= 0)
                                             {
-                                                this.SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,Lic,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 1.ToString() + "," + num19.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "','" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "'," + num2.ToString() + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString() + "," + visMatMoves.GetSalePrice.ToString() + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy") + "')");
+                                                SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,Lic,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 1.ToString() + "," + num19.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "','" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "'," + num2.ToString() + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString() + "," + visMatMoves.GetSalePrice.ToString() + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy") + "')");
                                                 if (dataTable != null)
                                                     dataTable.Clear();
                                             }
-                                            else if (this.ToInt32(dataTable.Rows[0]["Tp"]) == 0)
+                                            else if (ToInt32(dataTable.Rows[0]["Tp"]) == 0)
                                             {
                                                 s = " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ") And (ExpDate = '" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "') And (Tp = " + 1.ToString() + ");";
-                                                dataTable = this.GetAnyDataTable("Select * From tblMatExpBalance " + s);
+                                                dataTable = GetAnyDataTable("Select * From tblMatExpBalance " + s);
                                                 if (dataTable.Rows.Count <= 0)
                                                 {
-                                                    this.SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,Lic,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 1.ToString() + "," + num19.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "','" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "'," + num2.ToString() + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString() + "," + visMatMoves.GetSalePrice.ToString() + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy") + "')");
+                                                    SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,Lic,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 1.ToString() + "," + num19.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "','" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "'," + num2.ToString() + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString() + "," + visMatMoves.GetSalePrice.ToString() + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy") + "')");
                                                     if (dataTable != null)
                                                         dataTable.Clear();
                                                 }
                                                 else
-                                                    this.SaveAnyDataTable("UPDATE tblMatExpBalance SET [BIn]=[BIn]+" + num2.ToString() + ",[Price]=" + (cpRice <= 0.0 ? num3 : cpRice).ToString() + ",[SalePrice]=" + visMatMoves.GetSalePrice.ToString() + s);
+                                                    SaveAnyDataTable("UPDATE tblMatExpBalance SET [BIn]=[BIn]+" + num2.ToString() + ",[Price]=" + (cpRice <= 0.0 ? num3 : cpRice).ToString() + ",[SalePrice]=" + visMatMoves.GetSalePrice.ToString() + s);
                                             }
                                             else
-                                                this.SaveAnyDataTable("UPDATE tblMatExpBalance SET [BIn]=[BIn]+" + num2.ToString() + ",[Price]=" + (cpRice <= 0.0 ? num3 : cpRice).ToString() + ",[SalePrice]=" + visMatMoves.GetSalePrice.ToString() + s);
+                                                SaveAnyDataTable("UPDATE tblMatExpBalance SET [BIn]=[BIn]+" + num2.ToString() + ",[Price]=" + (cpRice <= 0.0 ? num3 : cpRice).ToString() + ",[SalePrice]=" + visMatMoves.GetSalePrice.ToString() + s);
                                         }
                                     }
                                     this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
@@ -253,14 +253,14 @@ namespace SYRENIA.Client.Common.Services
                                 case 35:
                                 case 43:
                                     num27 = num2 + num6;
-                                    dataTable = !this.IsDate(visMatMoves.GetExpDate) ? this.GetAnyDataTable("SELECT * From tblMatExpBalance Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")) ORDER BY tblMatExpBalance.ExpDate;") : this.GetAnyDataTable("SELECT * From tblMatExpBalance Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")) ORDER BY tblMatExpBalance.ExpDate Desc;");
-                                    if (this.IsDate(visMatMoves.GetExpDate) && dataTable.Rows.Count >= 1)
+                                    dataTable = !IsDate(visMatMoves.GetExpDate) ? GetAnyDataTable("SELECT * From tblMatExpBalance Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")) ORDER BY tblMatExpBalance.ExpDate;") : GetAnyDataTable("SELECT * From tblMatExpBalance Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")) ORDER BY tblMatExpBalance.ExpDate Desc;");
+                                    if (IsDate(visMatMoves.GetExpDate) && dataTable.Rows.Count >= 1)
                                     {
                                         foreach (DataRow row in dataTable.Rows)
                                         {
                                             if (str2 == Convert.ToDateTime(row["ExpDate"]).ToShortDateString())
                                             {
-                                                num25 = Math.Abs(this.ToDouble(row["BIn"]) - this.ToDouble(row["BOut"]));
+                                                num25 = Math.Abs(ToDouble(row["BIn"]) - ToDouble(row["BOut"]));
                                                 break;
                                             }
                                         }
@@ -270,14 +270,14 @@ namespace SYRENIA.Client.Common.Services
                                         if (num27 <= num25)
                                         {
                                             if (num17 == 0)
-                                                this.SaveAnyDataTable(!(dataTable.Rows[0]["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut]+" + num27.ToString() + " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "')" : "UPDATE tblMatExpBalance SET [BOut]=" + num27.ToString() + " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "')");
+                                                SaveAnyDataTable(!(dataTable.Rows[0]["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut]+" + num27.ToString() + " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "')" : "UPDATE tblMatExpBalance SET [BOut]=" + num27.ToString() + " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "')");
                                             this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
                                         }
                                         else
                                         {
                                             foreach (DataRow row in dataTable.Rows)
                                             {
-                                                num24 = Math.Abs(this.ToDouble(row["BIn"]) - this.ToDouble(row["BOut"]));
+                                                num24 = Math.Abs(ToDouble(row["BIn"]) - ToDouble(row["BOut"]));
                                                 str2 = Convert.ToDateTime(row["ExpDate"]).ToShortDateString();
                                                 if (num24 > 0.0)
                                                 {
@@ -285,12 +285,12 @@ namespace SYRENIA.Client.Common.Services
                                                     {
                                                         if (num17 == 0)
                                                         {
-                                                            this.SaveAnyDataTable(!(row["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut] +" + num24.ToString() + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))" : "UPDATE tblMatExpBalance SET [BOut]=" + num24.ToString() + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))");
+                                                            SaveAnyDataTable(!(row["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut] +" + num24.ToString() + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))" : "UPDATE tblMatExpBalance SET [BOut]=" + num24.ToString() + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))");
                                                             num27 -= num24;
                                                         }
                                                     }
                                                     else if (num17 == 0)
-                                                        this.SaveAnyDataTable(!(row["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut] +" + num27.ToString() + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))" : "UPDATE tblMatExpBalance SET [BOut]=" + num27.ToString() + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))");
+                                                        SaveAnyDataTable(!(row["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut] +" + num27.ToString() + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))" : "UPDATE tblMatExpBalance SET [BOut]=" + num27.ToString() + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))");
                                                     this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
                                                     if (num27 <= num24)
                                                     {
@@ -304,15 +304,15 @@ namespace SYRENIA.Client.Common.Services
                                                 if (dataTable != null)
                                                     dataTable.Clear();
                                                 s = " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ") And (ExpDate = '" + str2 + "');";
-                                                dataTable = this.GetAnyDataTable("Select * From tblMatExpBalance " + s);
+                                                dataTable = GetAnyDataTable("Select * From tblMatExpBalance " + s);
                                                 if (dataTable.Rows.Count <= 0)
                                                 {
-                                                    this.SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 2.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + str2 + "','" + str2 + "'," + num27.ToString() + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString() + "," + visMatMoves.GetSalePrice.ToString() + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy") + "')");
+                                                    SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 2.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + str2 + "','" + str2 + "'," + num27.ToString() + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString() + "," + visMatMoves.GetSalePrice.ToString() + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy") + "')");
                                                     if (dataTable != null)
                                                         dataTable.Clear();
                                                 }
                                                 else
-                                                    this.SaveAnyDataTable("UPDATE tblMatExpBalance SET [BOut]=[BOut]+" + num27.ToString() + " " + s);
+                                                    SaveAnyDataTable("UPDATE tblMatExpBalance SET [BOut]=[BOut]+" + num27.ToString() + " " + s);
                                                 this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
                                             }
                                         }
