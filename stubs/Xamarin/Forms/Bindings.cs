@@ -211,7 +211,8 @@ namespace Xamarin.Forms
         {
             var values = new object[Bindings.Count];
             for (int i = 0; i < values.Length; i++)
-                Bindings[i].TryEvaluate(context, typeof(object), watch, out values[i]);
+                if (!Bindings[i].TryEvaluate(context, typeof(object), watch, out values[i]))
+                    values[i] = null;
             value = StringFormat != null ? string.Format(StringFormat, values) : string.Join(" ", values);
             return true;
         }

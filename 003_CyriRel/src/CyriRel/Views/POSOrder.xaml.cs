@@ -140,6 +140,7 @@ namespace CyriRel.Views
         public POSOrder()
         {
             InitializeComponent();
+            itemListGrid.ItemTemplate = new DataTemplate(new PrintTemplateCellLoader().LoadDataTemplate);
             clsCommon.TransactionTypeCode = enInvTransactionType.POSOrder;
 
             SettingService = DependencyService.Get<ISettings>();

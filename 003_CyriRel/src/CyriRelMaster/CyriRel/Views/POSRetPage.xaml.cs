@@ -129,6 +129,7 @@ namespace CyriRel.Views
         {
             clsCommon.TransactionTypeCode = enInvTransactionType.POSRetInv;
             InitializeComponent();
+            itemListGrid.ItemTemplate = CreateItemTemplate();
             _viewModel = new POSViewModel();
             BindingContext = _viewModel;
             lang = CultureInfo.CurrentCulture.TwoLetterISOLanguageName;

@@ -1,0 +1,48 @@
+using System.Linq;
+using Core.Common.Enums;
+using Xunit;
+
+namespace CyriRel.Tests
+{
+    [Collection("phone")]
+    public class ReturnOrderTests
+    {
+        [Fact]
+        public void SaleReturnOfTwoItemsIsPrintedAndListedAsAReturn()
+        {
+            using (var run = new PhoneRun())
+            {
+                run.LoginAndLoadCaches();
+                run.Do("tap 'Sale Return'", "tap posBTN2", "type ItemCode 00000000001001", "tap ItemCode", "tap posBTN4",
+                    "type ItemCode labneh", "tap ItemCode", "tap posBTN4", "tap posBTN6", "tap posBTN3");
+                Assert.Contains("Labneh 500 g", run.Do("tap posBTN9"));
+                run.Do("tap posBTN8");
+
+                var returned = run.Server(api => api.GetMobileRetInvoiceListAsync()).Single();
+                Assert.Equal(enInvTransactionType.ReturnSaleInvoice, returned.TransactionTypeCode);
+                Assert.Equal(2, run.Server(api => api.GetMobileInvoiceAsync(returned.Id)).Details.Count);
+                Assert.Empty(run.Server(api => api.GetMobileInvoiceListAsync()));
+            }
+        }
+
+        [Fact]
+        public void OrderOfTwoItemsIsPrintedAndListedAsAnOrder()
+        {
+            using (var run = new PhoneRun())
+            {
+                run.LoginAndLoadCaches();
+                run.Do("tap Order", "tap posBTN4", "type ItemCode 00000000001001", "tap Find", "type ItemQty 2", "tap 'Save item'", "tap Close",
+                    "tap posBTN1", "pick MyCategoryList Bakery", "check itemListGrid 2", "tap posBTN10", "tap posBTN5");
+                var printed = run.Do("tap posBTN9");
+                Assert.Contains("Cheese Croissan    Piece  1   4.5", printed);
+                Assert.Contains("Total: 6.50", printed);
+                run.Do("tap posBTN8");
+
+                var order = run.Server(api => api.GetMobileOrderListAsync()).Single();
+                Assert.Equal(enInvTransactionType.SaleRequest, order.TransactionTypeCode);
+                Assert.Equal(6.50m, order.InvoiceNet);
+                Assert.Empty(run.Server(api => api.GetMobileRetInvoiceListAsync()));
+            }
+        }
+    }
+}
