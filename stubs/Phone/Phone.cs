@@ -213,7 +213,9 @@ namespace CyriRel.Phone
             if (hash > 0 && int.TryParse(name.Substring(hash + 1), out var n))
                 return all.Where(e => e.GetType().Name == name.Substring(0, hash)).ElementAtOrDefault(n - 1);
             object tool = page.ToolbarItems.FirstOrDefault(t => string.Equals(t.Text, name, StringComparison.OrdinalIgnoreCase));
-            return tool ?? All(page, true).FirstOrDefault(e => Captions(e).Any(c => string.Equals(c, name, StringComparison.OrdinalIgnoreCase)));
+            // a control before a label with the same text
+            var captioned = All(page, true).Where(e => Captions(e).Any(c => string.Equals(c, name, StringComparison.OrdinalIgnoreCase))).ToList();
+            return tool ?? captioned.FirstOrDefault(e => !(e is Label)) ?? captioned.FirstOrDefault();
         }
 
         static IEnumerable<string> Captions(Element e)

@@ -19,9 +19,10 @@ namespace CyriRel.Tests
         public readonly ErpServer Erp = new ErpServer();
         public readonly Phone.Phone Phone;
 
-        public PhoneRun()
+        // dataFolder: the folder of an earlier run, to start the app again on its data
+        public PhoneRun(string dataFolder = null)
         {
-            FileSystem.AppDataDirectory = Directory.CreateTempSubdirectory("cyrirel-phone").FullName;
+            FileSystem.AppDataDirectory = dataFolder ?? Directory.CreateTempSubdirectory("cyrirel-phone").FullName;
             Phone = new Phone.Phone(output, () => Answers.Count > 0 ? Answers.Dequeue() : "");
             Phone.Start(Erp.Start());
         }

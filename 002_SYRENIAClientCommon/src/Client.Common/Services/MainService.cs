@@ -423,7 +423,7 @@ namespace SYRENIA.Client.Common.Services
                     var b5 = Details.Find(o => o.ColName == "price");
                     var b6 = Details.Find(o => o.ColName == "total");
 
-                    if (b1 != null) result = b1.ColHeader;
+                    if (b1 != null) result = "~" + b1.ColHeader;
                     else result = "~";
                     if (b2 != null) result += "~" + b2.ColHeader;
                     else result += "~";

@@ -228,6 +228,7 @@ namespace CyriRel.ViewModels
             var fsize = Preferences.Get("LORMETROFontSize", "16");
             var font = clsCommon.ToDouble(fsize);
             FontSize = font;
+            ButtonSize = clsCommon.ToDouble(Preferences.Get("LORMETROButtonSize", "16"));
             var htsize = Preferences.Get("LORMETROHeaderTabletSize", "16");
             HeaderTabletSize = clsCommon.ToDouble(htsize);
             var dtsize = Preferences.Get("LORMETRODetailTabletSize", "12");
