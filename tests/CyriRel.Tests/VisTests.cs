@@ -93,7 +93,7 @@ namespace CyriRel.Tests
 
             Func<Task<string[]>> lists = async () => new[]
             {
-                string.Join(",", (await app.GetVisItemCategories()).Select(c => c.Id + c.NameOther)),
+                string.Join(",", (await app.GetVisItemCategories()).Select(c => c.Id + c.NameEnglish)),
                 string.Join(",", (await app.LoadVisItemsList()).Select(i => i.ItemCode + i.NameEnglish + i.Price)),
                 string.Join(",", (await app.LoadCustomersList()).Select(c => c.Id + c.NameEnglish)),
                 string.Join(",", (await app.LoadCurrencyList()).Select(c => c.Code + c.Price)),

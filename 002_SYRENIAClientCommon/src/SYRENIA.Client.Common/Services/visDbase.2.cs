@@ -54,8 +54,8 @@ namespace SYRENIA.Client.Common.Services
                             VisMobileItemCategory banner1 = new VisMobileItemCategory();
 
                             banner1.Id = ToInt32(item["CATID"]);
-                            banner1.NameEnglish = ToString(item["ANa"]);
-                            banner1.NameOther = ToString(item["ENa"]);
+                            banner1.NameEnglish = ToString(item["ENa"]);
+                            banner1.NameOther = ToString(item["ANa"]);
                             banner1.ParentId = ToInt32(item["CATPID"]);
                             banner1.Type = ToInt32(item["IsCat"]);
                             banner1.Image = "";
