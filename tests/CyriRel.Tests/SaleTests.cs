@@ -9,12 +9,12 @@ namespace CyriRel.Tests
     [Collection("phone")]
     public class SaleTests
     {
-        // adds the three items of the sale: by code, by name (two of them), and from the browser's Dairy category
+        // adds the three items of the sale: from the browser's Dairy category, then by code and by name (two of them)
         static void AddThreeItems(PhoneRun run)
         {
-            run.Do("tap posBTN2", "type ItemCode 00000000001001", "tap ItemCode", "tap posBTN4",
-                "type ItemCode croissant", "tap ItemCode", "type ItemQty 2", "tap posBTN4", "tap posBTN6",
-                "tap posBTN1", "pick MyCategoryList Dairy", "check itemListGrid 1", "tap posBTN10");
+            run.Do("tap posBTN1", "pick MyCategoryList Dairy", "check itemListGrid 1", "tap posBTN10",
+                "tap posBTN2", "type ItemCode 00000000001001", "tap ItemCode", "tap posBTN4",
+                "type ItemCode croissant", "tap ItemCode", "type ItemQty 2", "tap posBTN4", "tap posBTN6");
         }
 
         [Fact]
@@ -25,22 +25,26 @@ namespace CyriRel.Tests
                 run.LoginAndLoadCaches();
                 run.Do("tap Sale");
                 AddThreeItems(run);
-                run.Do("select lstUserItems 1", "tap Edit", "type ItemQty 3", "tap posBTN5");
-                Assert.Contains("Net: 25.50", run.Do("show"));
+                run.Do("select lstUserItems 2", "tap Edit", "type ItemQty 3", "tap posBTN5", "type Discount 5");
+                Assert.Contains("Net: 20.50", run.Do("show"));
 
                 run.Do("tap posBTN3", "pick MyCustomerList 'Al Noor'");
                 var printed = run.Do("tap posBTN9");
                 Assert.Contains("[print]   prnItems", printed);
                 Assert.Contains("Customer: Al Noor Supermarket", printed);
-                Assert.Contains("Total: 25.50", printed);
+                Assert.Contains("Total: 20.50", printed);
+                // the print area's QR: empty seller and VAT number, the ISO time, total and tax as TLV fields
+                var qr = System.Convert.FromBase64String(printed.Split("QR_CODE \"")[1].Split('"')[0]);
+                Assert.Matches(@"^\x01\x00\x02\x00\x03\x14\d{4}-\d\d-\d\dT\d\d:\d\d:\d\dz\x04\x0520\.50\x05", System.Text.Encoding.UTF8.GetString(qr));
                 Assert.True(File.Exists(Path.Combine(FileSystem.AppDataDirectory, "lormetroSale.pdf")));
 
                 run.Do("tap posBTN8");
                 var saved = run.Server(api => api.GetMobileInvoiceListAsync()).Single();
                 var rows = run.Server(api => api.GetMobileInvoiceAsync(saved.Id)).Details.OrderBy(d => d.RowNumber).ToList();
-                Assert.Equal(new[] { "00000000001001", "00000000002003", "00000000003002" }, rows.Select(r => r.Code));
-                Assert.Equal(new[] { 1m, 3m, 1m }, rows.Select(r => r.Qty));
-                Assert.Equal(25.50m, saved.InvoiceNet);
+                Assert.Equal(new[] { "00000000003002", "00000000001001", "00000000002003" }, rows.Select(r => r.Code));
+                Assert.Equal(new[] { 1m, 1m, 3m }, rows.Select(r => r.Qty));
+                Assert.Equal(20.50m, saved.InvoiceNet);
+                Assert.Equal(5m, saved.InvoiceDiscount);
                 Assert.Equal(1, saved.InvoiceNumber);
                 Assert.Contains("MyNumber (disabled) = \"2\"", run.Do("tap posBTN3", "show"));
             }
@@ -72,6 +76,7 @@ namespace CyriRel.Tests
                 run.Do("online", "type loginText1 admin", "type loginText2 admin123", "tap loginBtn1", "wait 2");
                 var sent = run.Server(api => api.GetMobileInvoiceListAsync()).Single();
                 Assert.Equal(21m, sent.InvoiceNet);
+                Assert.Equal(3, run.Server(api => api.GetMobileInvoiceAsync(sent.Id)).Details.Count);
             }
         }
 

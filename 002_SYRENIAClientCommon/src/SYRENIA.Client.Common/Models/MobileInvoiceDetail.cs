@@ -7,7 +7,7 @@ namespace SYRENIA.Client.Common.Models
     [Table("InvoiceDetail")]
     public class MobileInvoiceDetail : IInvoiceDetail
     {
-        [PrimaryKey]
+        [PrimaryKey, AutoIncrement]
         public Guid Id { get; set; }
         public Guid InvoiceId { get; set; }
         public string ItemName { get; set; }

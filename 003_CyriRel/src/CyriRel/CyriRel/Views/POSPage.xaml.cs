@@ -182,6 +182,7 @@ namespace CyriRel.Views
             {
                 _viewModel.ItemsDiscount = clsCommon.ToDouble(discountField.Text);
                 _viewModel.UpdateItemsSummary();
+                _viewModel.SetSummaryInvoice();
             }
             catch (Exception)
             {

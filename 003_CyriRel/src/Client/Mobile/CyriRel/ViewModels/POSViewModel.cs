@@ -618,6 +618,7 @@ namespace CyriRel.ViewModels
                     PaymentType = (enInvoiceBillingType)_paytype,
                     InvoiceNet = ItemsSummary,
                     InvoiceTax = ItemsTax,
+                    InvoiceDiscount = (decimal)ItemsDiscount,
                     TransactionTypeCode = clsCommon.TransactionTypeCode,
                     PaymnetCash = CashValue,
                     PaymnetVisa = VisaValue,
@@ -1029,7 +1030,7 @@ namespace CyriRel.ViewModels
                         }
                         _qtyCount += (int)UserGridList[i].Qty;
                     }
-                    ItemsSummary = _lsummary + _ltax;
+                    ItemsSummary = _lsummary + _ltax - (decimal)ItemsDiscount;
                     ItemsTax = _ltax;
                     InvQtyCount = _qtyCount;
                 }
@@ -1312,7 +1313,7 @@ namespace CyriRel.ViewModels
             fullTxt += QrDate + Environment.NewLine;
             fullTxt += QrNetTotal.ToString() + Environment.NewLine;
             fullTxt += QrTaxTotal.ToString() + Environment.NewLine;
-            hexTxt = GetHexData(QrCompanyName, QrVatNumber, QrDate, QrNetTotal, QrTaxTotal);
+            hexTxt = GetHexData(QrCompanyName, QrVatNumber, date, QrNetTotal, QrTaxTotal);
             return convertHexToBase64String(hexTxt);
         }
         public string GetDateString(string invDate)

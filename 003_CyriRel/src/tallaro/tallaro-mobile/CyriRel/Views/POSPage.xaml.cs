@@ -428,11 +428,12 @@ namespace CyriRel.Views
                 }
 
                 string n = ItemCode.Text.Trim().ToLower();
-                for (int i = 0; i < clsCommon.rpt.Count; i++)
+                List<MobileItem> rpt = lstItemsPOS.ItemsSource.Cast<MobileItem>().ToList();
+                for (int i = 0; i < rpt.Count; i++)
                 {
-                    string title = clsCommon.rpt[i].NameEnglish.ToLower();
-                    string titleA = string.IsNullOrEmpty(clsCommon.rpt[i].NameOther) ? title : clsCommon.rpt[i].NameOther.ToLower();
-                    if (n == clsCommon.rpt[i].ItemCode || title.Contains(n) || titleA.Contains(n))
+                    string title = rpt[i].NameEnglish.ToLower();
+                    string titleA = string.IsNullOrEmpty(rpt[i].NameOther) ? title : rpt[i].NameOther.ToLower();
+                    if (n == rpt[i].ItemCode || title.Contains(n) || titleA.Contains(n))
                     {
                         lstItemsPOS.SelectedIndex = i;
                     }
