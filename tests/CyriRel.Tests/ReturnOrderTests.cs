@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using System.Linq;
 using Core.Common.Enums;
 using Xunit;
@@ -13,13 +14,15 @@ namespace CyriRel.Tests
             using (var run = new PhoneRun())
             {
                 run.LoginAndLoadCaches();
+                Common.clsCommon.CustomerList = new ObservableCollection<SYRENIA.Client.Common.Models.MobileCustomer>(); // as when the app starts again
                 run.Do("tap 'Sale Return'", "tap posBTN2", "type ItemCode 00000000001001", "tap ItemCode", "tap posBTN4",
-                    "type ItemCode labneh", "tap ItemCode", "tap posBTN4", "tap posBTN6", "tap posBTN3");
+                    "type ItemCode labneh", "tap ItemCode", "tap posBTN4", "tap posBTN6", "tap posBTN3", "check RadioButton#3", "pick MyCustomerList 'Yasmin'");
                 Assert.Contains("Labneh 500 g", run.Do("tap posBTN9"));
                 run.Do("tap posBTN8");
 
                 var returned = run.Server(api => api.GetMobileRetInvoiceListAsync()).Single();
                 Assert.Equal(enInvTransactionType.ReturnSaleInvoice, returned.TransactionTypeCode);
+                Assert.Equal((enInvoiceBillingType.Chaque, "c0000000-0000-0000-0000-000000000003"), (returned.PaymentType, returned.CustomerId.ToString()));
                 Assert.Equal(2, run.Server(api => api.GetMobileInvoiceAsync(returned.Id)).Details.Count);
                 Assert.Empty(run.Server(api => api.GetMobileInvoiceListAsync()));
             }
@@ -31,8 +34,12 @@ namespace CyriRel.Tests
             using (var run = new PhoneRun())
             {
                 run.LoginAndLoadCaches();
-                run.Do("tap Order", "tap posBTN4", "type ItemCode 00000000001001", "tap Find", "type ItemQty 2", "tap 'Save item'", "tap Close",
-                    "tap posBTN1", "pick MyCategoryList Bakery", "check itemListGrid 2", "tap posBTN10", "tap posBTN5");
+                Common.clsCommon.CustomerList = new ObservableCollection<SYRENIA.Client.Common.Models.MobileCustomer>();
+                run.Do("tap Order", "tap posBTN4", "type ItemCode 00000000001001", "tap Find", "type ItemQty 2");
+                Assert.DoesNotContain("Please select the item.", run.Do("tap 'Save item'"));
+                Assert.Contains("Please select the item.", run.Do("tap 'Save item'"));
+                run.Do("tap Close", "tap posBTN1", "pick MyCategoryList Bakery", "check itemListGrid 2", "tap posBTN10", "tap posBTN5",
+                    "check InvOnCreate", "pick MyCustomerList 'Al Noor'");
                 var printed = run.Do("tap posBTN9");
                 Assert.Contains("Cheese Croissan    Piece  1   4.5", printed);
                 Assert.Contains("Total: 6.50", printed);
@@ -41,6 +48,7 @@ namespace CyriRel.Tests
                 var order = run.Server(api => api.GetMobileOrderListAsync()).Single();
                 Assert.Equal(enInvTransactionType.SaleRequest, order.TransactionTypeCode);
                 Assert.Equal(6.50m, order.InvoiceNet);
+                Assert.Equal((enInvoiceBillingType.OnCredit, "c0000000-0000-0000-0000-000000000002"), (order.PaymentType, order.CustomerId.ToString()));
                 Assert.Empty(run.Server(api => api.GetMobileRetInvoiceListAsync()));
             }
         }

@@ -266,6 +266,9 @@ namespace Xamarin.Forms
             _updating = true;
             try { _targetProp.SetValue(_target, converted); }
             finally { _updating = false; }
+            // a value the control changed while taking it (a picker item not in its list) goes back, as in Xamarin
+            if (_mode == BindingMode.TwoWay && !Equals(_targetProp.GetValue(_target), converted))
+                WriteBack();
         }
 
         void Watch(object source, string name)

@@ -315,6 +315,7 @@ namespace CyriRel.Views
                 MyCategoryList.ItemsSource = clsCommon.CategoryList;
                 await clsCommon.LoadItemsList();
                 await clsCommon.LoadCustomersList();
+                MyCustomerList.ItemsSource = clsCommon.CustomerList;
                 
                 if (clsCommon.rptList != null)
                     lstItemsPOS.ItemsSource = clsCommon.rpt;

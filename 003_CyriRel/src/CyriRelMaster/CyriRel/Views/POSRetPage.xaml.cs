@@ -212,6 +212,7 @@ namespace CyriRel.Views
                 MyCategoryList.ItemsSource = clsCommon.CategoryList;
                 await clsCommon.LoadItemsList(false);
                 await clsCommon.LoadCustomersList(false);
+                MyCustomerList.ItemsSource = clsCommon.CustomerList;
                 if (clsCommon.rptList != null)
                 {
                     lstItemsPOS.ItemsSource = clsCommon.rpt;
