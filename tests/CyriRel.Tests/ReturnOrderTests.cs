@@ -15,7 +15,7 @@ namespace CyriRel.Tests
             {
                 run.LoginAndLoadCaches();
                 Common.clsCommon.CustomerList = new ObservableCollection<SYRENIA.Client.Common.Models.MobileCustomer>(); // as when the app starts again
-                run.Do("tap 'Sale Return'", "tap posBTN2", "type ItemCode 00000000001001", "tap ItemCode", "tap posBTN4",
+                run.Do("tap 'Sale Return'", "tap posBTN1", "pick MyCategoryList Dairy", "tap Close", "tap posBTN2", "type ItemCode 00000000001001", "tap ItemCode", "tap posBTN4",
                     "type ItemCode labneh", "tap ItemCode", "tap posBTN4", "tap posBTN6", "tap posBTN3", "check RadioButton#3", "pick MyCustomerList 'Yasmin'");
                 Assert.Contains("Labneh 500 g", run.Do("tap posBTN9"));
                 run.Do("tap posBTN8");
@@ -35,7 +35,7 @@ namespace CyriRel.Tests
             {
                 run.LoginAndLoadCaches();
                 Common.clsCommon.CustomerList = new ObservableCollection<SYRENIA.Client.Common.Models.MobileCustomer>();
-                run.Do("tap Order", "tap posBTN4", "type ItemCode 00000000001001", "tap Find", "type ItemQty 2");
+                run.Do("tap Order", "tap posBTN1", "pick MyCategoryList Dairy", "tap posBTN11", "tap posBTN4", "type ItemCode 00000000001001", "tap Find", "type ItemQty 2");
                 Assert.DoesNotContain("Please select the item.", run.Do("tap 'Save item'"));
                 Assert.Contains("Please select the item.", run.Do("tap 'Save item'"));
                 run.Do("tap Close", "tap posBTN1", "pick MyCategoryList Bakery", "check itemListGrid 2", "tap posBTN10", "tap posBTN5",

@@ -430,11 +430,12 @@ namespace CyriRel.Views
                 if (ItemCode.Text.Length < 3)
                     return;
                 var BCode = ItemCode.Text.Trim().ToLower();
-                for (int ix = 0; ix < clsCommon.rpt.Count; ix++)
+                List<MobileItem> rpt = lstItemsPOS.ItemsSource.Cast<MobileItem>().ToList();
+                for (int ix = 0; ix < rpt.Count; ix++)
                 {
-                    string Itm = clsCommon.rpt[ix].NameEnglish.ToLower();
-                    string ItmOther = (string.IsNullOrEmpty(clsCommon.rpt[ix].NameOther)) ? Itm : clsCommon.rpt[ix].NameOther.ToLower();
-                    if (BCode == clsCommon.rpt[ix].ItemCode || Itm.Contains(BCode) || ItmOther.Contains(BCode))
+                    string Itm = rpt[ix].NameEnglish.ToLower();
+                    string ItmOther = (string.IsNullOrEmpty(rpt[ix].NameOther)) ? Itm : rpt[ix].NameOther.ToLower();
+                    if (BCode == rpt[ix].ItemCode || Itm.Contains(BCode) || ItmOther.Contains(BCode))
                         lstItemsPOS.SelectedIndex = ix;
                 }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
+using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System.Globalization;
@@ -304,11 +305,12 @@ namespace CyriRel.Views
                 if (string.IsNullOrEmpty(ItemCode.Text)) { return; }
                 if (ItemCode.Text.Length < 3) { return; }
                 string myItem = ItemCode.Text.Trim().ToLower();
-                for (int i = 0; i < clsCommon.rpt.Count; i++)
+                List<MobileItem> rpt = lstItemsPOS.ItemsSource.Cast<MobileItem>().ToList();
+                for (int i = 0; i < rpt.Count; i++)
                 {
-                    string myName = clsCommon.rpt[i].NameEnglish.ToLower();
-                    string myOtherName = string.IsNullOrEmpty(clsCommon.rpt[i].NameOther) ? myName : clsCommon.rpt[i].NameOther.ToLower();
-                    if ((myItem == clsCommon.rpt[i].ItemCode) || (myName.Contains(myItem)) || (myOtherName.Contains(myItem)))
+                    string myName = rpt[i].NameEnglish.ToLower();
+                    string myOtherName = string.IsNullOrEmpty(rpt[i].NameOther) ? myName : rpt[i].NameOther.ToLower();
+                    if ((myItem == rpt[i].ItemCode) || (myName.Contains(myItem)) || (myOtherName.Contains(myItem)))
                     {
                         lstItemsPOS.SelectedIndex = i;
                     }
