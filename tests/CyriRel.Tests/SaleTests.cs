@@ -47,6 +47,11 @@ namespace CyriRel.Tests
                 Assert.Equal(5m, saved.InvoiceDiscount);
                 Assert.Equal(1, saved.InvoiceNumber);
                 Assert.Contains("MyNumber (disabled) = \"2\"", run.Do("tap posBTN3", "show"));
+
+                // the server gone: the item browser's category and search say so, not an empty list alone
+                run.Erp.Stop();
+                var said = run.Do("tap posBTN1", "pick MyCategoryList Bakery", "type itemListSearch2 milk", "tap itemListSearch2");
+                Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(said, @"\[alert\] Error: ").Count);
             }
         }
 

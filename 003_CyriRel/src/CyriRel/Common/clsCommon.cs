@@ -132,6 +132,7 @@ namespace CyriRel.Common
                         NameEnglish = "Not selected",
                         NameOther = "غير محدد"
                     });
+                appService = DependencyService.Get<IMainService>();
                 var items = await appService.GetItems();
                 foreach (var itm in items)
                 {
@@ -169,6 +170,7 @@ namespace CyriRel.Common
             }
             catch (Exception ex)
             {
+                await Application.Current.MainPage.DisplayAlert("Error", ex.Message, "Ok");
             }
         }
         public static async System.Threading.Tasks.Task LoadItemsListFromCategory(Guid cat)
@@ -187,6 +189,7 @@ namespace CyriRel.Common
                         NameEnglish = "Not selected",
                         NameOther = "غير محدد"
                     });
+                appService = DependencyService.Get<IMainService>();
                 var items = await appService.GetItems(cat, 50);
                 foreach (var itm in items)
                 {
@@ -211,6 +214,7 @@ namespace CyriRel.Common
             }
             catch (Exception ex)
             {
+                await Application.Current.MainPage.DisplayAlert("Error", ex.Message, "Ok");
             }
         }
         public static async System.Threading.Tasks.Task LoadItemsList(bool forceLoad = false)
@@ -297,6 +301,7 @@ namespace CyriRel.Common
             }
             catch (Exception ex)
             {
+                await Application.Current.MainPage.DisplayAlert("Error", ex.Message, "Ok");
             }
         }
 

@@ -171,11 +171,16 @@ namespace CyriRel.ViewModels
             {
                 return new Command(async () =>
                 {
-                    PrintMessage += Environment.NewLine;
+                    PrintMessage = Environment.NewLine;
                     PrintMessage += ("Page Printing test . . ." + Environment.NewLine);
                     PrintMessage += Environment.NewLine;
                     PrintMessage += Environment.NewLine;
 
+                    if (_blueToothService == null)
+                    {
+                        await Application.Current.MainPage.DisplayAlert("Error", "Printer not defined?", "OK");
+                        return;
+                    }
                     await _blueToothService.Print(SelectedDevice, PrintMessage, 0, 0, 0);
                 });
             }

@@ -129,45 +129,45 @@ namespace CyriRel.ViewModels
             Preferences.Set("LORMETROPrinterName", PrinterName);
             if (FontSize >= 6)
             {
-                Preferences.Set("LORMETROFontSize", FontSize);
+                Preferences.Set("LORMETROFontSize", FontSize.ToString());
             }
             else
             {
-                Preferences.Set("LORMETROFontSize", 16);
+                Preferences.Set("LORMETROFontSize", "16");
             }
             if (ButtonSize >= 6)
             {
-                Preferences.Set("LORMETROButtonSize", ButtonSize);
+                Preferences.Set("LORMETROButtonSize", ButtonSize.ToString());
             }
             else
             {
-                Preferences.Set("LORMETROButtonSize", 16);
+                Preferences.Set("LORMETROButtonSize", "16");
             }
 
             if (HeaderTabletSize >= 6)
             {
-                Preferences.Set("LORMETROHeaderTabletSize", HeaderTabletSize);
+                Preferences.Set("LORMETROHeaderTabletSize", HeaderTabletSize.ToString());
             }
             else
             {
-                Preferences.Set("LORMETROHeaderTabletSize", 16);
+                Preferences.Set("LORMETROHeaderTabletSize", "16");
             }
 
             if (DetailTabletSize >= 6)
             {
-                Preferences.Set("LORMETRODetailTabletSize", DetailTabletSize);
+                Preferences.Set("LORMETRODetailTabletSize", DetailTabletSize.ToString());
             }
             else
             {
-                Preferences.Set("LORMETRODetailTabletSize", 12);
+                Preferences.Set("LORMETRODetailTabletSize", "12");
             }
             if (LblStyleSize >= 6)
             {
-                Preferences.Set("LORMETROLblStyleSize", LblStyleSize);
+                Preferences.Set("LORMETROLblStyleSize", LblStyleSize.ToString());
             }
             else
             {
-                Preferences.Set("LORMETROLblStyleSize", 16);
+                Preferences.Set("LORMETROLblStyleSize", "16");
             }
             Preferences.Set("LORMETROPageFooterText", PageFooterText);
             Preferences.Set("LORMETROSaleReportPropId", ReportPropId);

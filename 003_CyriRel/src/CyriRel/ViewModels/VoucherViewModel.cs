@@ -70,18 +70,25 @@ namespace CyriRel.ViewModels
 
         async void OnNewVoucherCommandClicked()
         {
-            var number = await appService.NextPaymentVoucherNumber();
-            VoNumber = $"{number}";
-            VoDate = DateTime.Now.Date;
-            VoTime = DateTime.Now.ToString("HH:mm");
-            VoAmount = 0.0M;
-            CustomerListSelected = new MobileCustomer
+            try
             {
-                Id = Guid.Empty,
-                NameEnglish = "Not selected",
-                NameOther = "غير محدد",
-                Code = ""
-            };
+                var number = await appService.NextPaymentVoucherNumber();
+                VoNumber = $"{number}";
+                VoDate = DateTime.Now.Date;
+                VoTime = DateTime.Now.ToString("HH:mm");
+                VoAmount = 0.0M;
+                CustomerListSelected = new MobileCustomer
+                {
+                    Id = Guid.Empty,
+                    NameEnglish = "Not selected",
+                    NameOther = "غير محدد",
+                    Code = ""
+                };
+            }
+            catch (Exception ex)
+            {
+                await Application.Current.MainPage.DisplayAlert("Error", ex.Message, "Ok");
+            }
         }
         async void OnSaveVoucherCommandClicked()
         {

@@ -807,8 +807,15 @@ namespace CyriRel.ViewModels
         }
         private async void SetInvoiceNewNumber()
         {
-            int _invNumber = await appService.NextInvoiceNumber();
-            PayNumber = _invNumber.ToString();
+            try
+            {
+                int _invNumber = await appService.NextInvoiceNumber();
+                PayNumber = _invNumber.ToString();
+            }
+            catch (Exception ex)
+            {
+                await App.Current.MainPage.DisplayAlert("Error", ex.Message, "Ok");
+            }
         }
         private async void OnAddItemRowCommandClicked()
         {

@@ -70,8 +70,8 @@ namespace CyriRel.Views
         {
             Device.BeginInvokeOnMainThread(async() =>
             {
-                string Msg = lang == "en" ? "Are you sure to exit?" : "هل أنت تأكيد الخروج؟";
-                bool response = await DisplayAlert(lang == "en" ? "Exit page?" : "خروج ؟", Msg, "Yes", "No");
+                string Msg = lang != "ar" ? "Are you sure to exit?" : "هل أنت تأكيد الخروج؟";
+                bool response = await DisplayAlert(lang != "ar" ? "Exit page?" : "خروج ؟", Msg, "Yes", "No");
                 if (response)
                 {
                     Process.GetCurrentProcess().Kill();
