@@ -37,6 +37,8 @@ namespace CyriRel.Tests
                 var qr = System.Convert.FromBase64String(printed.Split("QR_CODE \"")[1].Split('"')[0]);
                 Assert.Matches(@"^\x01\x00\x02\x00\x03\x14\d{4}-\d\d-\d\dT\d\d:\d\d:\d\dz\x04\x0520\.50\x05", System.Text.Encoding.UTF8.GetString(qr));
                 Assert.True(File.Exists(Path.Combine(FileSystem.AppDataDirectory, "lormetroSale.pdf")));
+                // printed again: the toolbar comes back once
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(run.Do("tap posBTN9", "show"), "toolbar \"New\""));
 
                 run.Do("tap posBTN8");
                 var saved = run.Server(api => api.GetMobileInvoiceListAsync()).Single();

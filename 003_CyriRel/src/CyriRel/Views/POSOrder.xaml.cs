@@ -435,7 +435,7 @@ namespace CyriRel.Views
                 {
                     string Itm = rpt[ix].NameEnglish.ToLower();
                     string ItmOther = (string.IsNullOrEmpty(rpt[ix].NameOther)) ? Itm : rpt[ix].NameOther.ToLower();
-                    if (BCode == rpt[ix].ItemCode || Itm.Contains(BCode) || ItmOther.Contains(BCode))
+                    if (BCode == rpt[ix].ItemCode?.ToLower() || Itm.Contains(BCode) || ItmOther.Contains(BCode))
                         lstItemsPOS.SelectedIndex = ix;
                 }
 
@@ -458,6 +458,7 @@ namespace CyriRel.Views
                     await DisplayAlert("Error", "Please select the printer, and try again.", "Ok");
                     return;
                 }
+                await _blueToothService.Print(SelectedDevice, myText, 0, 0, 0);
                 await _blueToothService.PrintImage(SelectedDevice, "www.pos-vendor.example");
                 myText += Environment.NewLine;
             }
@@ -533,7 +534,14 @@ namespace CyriRel.Views
             }
             lormetroOrderForm.ToolbarItems.Clear();
             IsPrinting = 0;
-            IsPrinting = await appService.Print();
+            try
+            {
+                IsPrinting = await appService.Print();
+            }
+            catch (Exception ex)
+            {
+                await DisplayAlert("Error", ex.Message, "Ok");
+            }
         }
 
         private void OnPrnStatusChanged(object sender, TextChangedEventArgs e)
@@ -546,6 +554,7 @@ namespace CyriRel.Views
                 {
                     lormetroOrderForm.ToolbarItems.Add(toolBarItem);
                 }
+                invToolBar.Clear();
                 ShowInvoicePart(3);
             }
         }

@@ -67,6 +67,7 @@ namespace CyriRel.Views
             }
             catch (Exception ex)
             {
+                await DisplayAlert("Error", ex.Message, "Ok");
             }
             finally
             {
@@ -89,7 +90,7 @@ namespace CyriRel.Views
 
             if (!string.IsNullOrEmpty(keyWord))
             {
-                keyWord.ToLower();
+                keyWord = keyWord.ToLower();
             }
             try
             {

@@ -123,7 +123,7 @@ namespace CyriRel.Views
             }
             catch (Exception er)
             {
-
+                await DisplayAlert("Error", er.Message, "Ok");
             }
 
         }
@@ -310,19 +310,9 @@ namespace CyriRel.Views
             {
                 // --------------------------   1- left footer, 2-center footer, 3- right footer  [~ new line]  
                 string[] temp3 = null;
-                if (FooterLeft != null)
+                if (FooterLeft != null || FooterCenter != null || FooterRight != null)
                 {
-                     temp3 = FooterLeft.Split('~');
-                }
-
-                if (FooterCenter != null)
-                {
-                    temp3 = FooterCenter.Split('~');
-                }
-
-                if (FooterRight != null)
-                {
-                    temp3 = FooterRight.Split('~');
+                    temp3 = (FooterLeft + FooterCenter + FooterRight).Split('~');
                 }
 
                 int rowsCount = 0;
@@ -700,7 +690,14 @@ namespace CyriRel.Views
             lormetroInvoiceForm.ToolbarItems.Clear();
            
             IsPrinting = 0;
-            IsPrinting = await appService.Print();
+            try
+            {
+                IsPrinting = await appService.Print();
+            }
+            catch (Exception er)
+            {
+                await DisplayAlert("Error", er.Message, "Ok");
+            }
 
         }
         private void OnPrnStatusChanged(object sender, TextChangedEventArgs e)
@@ -713,6 +710,7 @@ namespace CyriRel.Views
                 {
                     lormetroInvoiceForm.ToolbarItems.Add(tlbItem);
                 }
+                invToolBar.Clear();
                
 
                 ShowInvoicePart(3);
@@ -839,7 +837,7 @@ namespace CyriRel.Views
             }
             catch (Exception er)
             {
-
+                await DisplayAlert("Error", er.Message, "Ok");
             }
             finally
             {

@@ -70,8 +70,9 @@ namespace CyriRel.Views
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                await DisplayAlert("Error", ex.Message, "Ok");
             }
             finally
             {
@@ -92,7 +93,7 @@ namespace CyriRel.Views
         {
             itemListGrid.ItemsSource = null;
             string itemSearch = itemListSearch2.Text;
-            if (!string.IsNullOrEmpty(itemSearch)) itemSearch.ToLower();
+            if (!string.IsNullOrEmpty(itemSearch)) itemSearch = itemSearch.ToLower();
             try
             {
                 clsCommon.rpt = new ObservableCollection<MobileItem>();

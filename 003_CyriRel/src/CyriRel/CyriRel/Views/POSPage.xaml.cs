@@ -136,7 +136,7 @@ namespace CyriRel.Views
 
                 var dd = clsCommon.CustomerList
                                       .Where(x => x.NameEnglish.ToLower().Contains(txtStr)
-                                                          || x.NameOther.ToLower().Contains(txtStr)
+                                                          || (x.NameOther != null && x.NameOther.ToLower().Contains(txtStr))
                                                           || x.Code.ToLower().Contains(txtStr))
                                       .ToList();
                 MyCustomerList.ItemsSource = dd;

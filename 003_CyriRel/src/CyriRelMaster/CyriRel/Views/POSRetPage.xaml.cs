@@ -310,7 +310,7 @@ namespace CyriRel.Views
                 {
                     string myName = rpt[i].NameEnglish.ToLower();
                     string myOtherName = string.IsNullOrEmpty(rpt[i].NameOther) ? myName : rpt[i].NameOther.ToLower();
-                    if ((myItem == rpt[i].ItemCode) || (myName.Contains(myItem)) || (myOtherName.Contains(myItem)))
+                    if ((myItem == rpt[i].ItemCode?.ToLower()) || (myName.Contains(myItem)) || (myOtherName.Contains(myItem)))
                     {
                         lstItemsPOS.SelectedIndex = i;
                     }
@@ -330,11 +330,12 @@ namespace CyriRel.Views
                                                                 MyNumber.Text, MyDate.Date, MyTime.Time.ToString());
 
                 SelectedDevice = Preferences.Get("LORMETROPrinterName", "");
-                if (SelectedDevice == null)
+                if (string.IsNullOrEmpty(SelectedDevice))
                 {
                     await DisplayAlert("Error", "Please select the printer, and try again.", "Ok");
                     return;
                 }
+                await _blueToothService.Print(SelectedDevice, myText, 0, 0, 0);
                 await _blueToothService.PrintImage(SelectedDevice, "www.pos-vendor.example");
                 myText += Environment.NewLine;
             }
@@ -400,7 +401,14 @@ namespace CyriRel.Views
             lormetroRetInvoiceForm.ToolbarItems.Clear();
 
             IsPrinting = 0;
-            IsPrinting = await appService.Print();
+            try
+            {
+                IsPrinting = await appService.Print();
+            }
+            catch (Exception ex)
+            {
+                await DisplayAlert("Error", ex.Message, "Ok");
+            }
         }
         private void OnPrnStatusChanged(object sender, TextChangedEventArgs e)
         {
@@ -412,6 +420,7 @@ namespace CyriRel.Views
                 {
                     lormetroRetInvoiceForm.ToolbarItems.Add(tI);
                 }
+                invToolBar.Clear();
                 ShowInvoicePart(3);
             }
         }

@@ -227,7 +227,7 @@ namespace CyriRel.Views
         {
             if ((clsCommon.CustomerList) == null || !(clsCommon.CustomerList).Any())
             {
-                if ((clsCommon.CustomerList.Count == 0))
+                if (clsCommon.CustomerList == null || clsCommon.CustomerList.Count == 0)
                 {
                     await clsCommon.LoadCustomersList();
 
@@ -433,7 +433,7 @@ namespace CyriRel.Views
                 {
                     string title = rpt[i].NameEnglish.ToLower();
                     string titleA = string.IsNullOrEmpty(rpt[i].NameOther) ? title : rpt[i].NameOther.ToLower();
-                    if (n == rpt[i].ItemCode || title.Contains(n) || titleA.Contains(n))
+                    if (n == rpt[i].ItemCode?.ToLower() || title.Contains(n) || titleA.Contains(n))
                     {
                         lstItemsPOS.SelectedIndex = i;
                     }
@@ -466,7 +466,7 @@ namespace CyriRel.Views
 
                 SelectedDevice = Preferences.Get("LORMETROPrinterName", "");
 
-                if (SelectedDevice == null)
+                if (string.IsNullOrEmpty(SelectedDevice))
                 {
                     await DisplayAlert("Error", "Please select the printer, and try again.", "Ok");
                     return;
