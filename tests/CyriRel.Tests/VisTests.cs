@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -104,15 +105,19 @@ namespace CyriRel.Tests
                 string.Join(",", (await app.GetSettingsPropEntry()).Select(p => p.GetPRID + "/" + p.GetTp)),
                 string.Join(",", (await app.GetSettingsPropOrders()).Select(p => p.GetZprid + "/" + p.GetTp)),
             };
+            Query("UPDATE tblMats SET Code3 = '6281000000042', PCode3 = 6, QtyCode3 = 6, NCode3 = 'عبوة' WHERE MID = 1"); // a pack named by its Arabic unit name
             var online = await lists();
             Assert.Equal("1Beverages,2Snacks,3Dairy", online[0]);
             Assert.Contains("1002Cola Can 355ml2.5", online[1]);
-            Assert.Equal(new[] { 5, 3, 2, 12, 4, 9, 3, 2, 1 }, online.Skip(1).Select(l => l.Split(',').Length));
+            Assert.Equal(new[] { 5, 3, 2, 12, 4, 10, 3, 2, 1 }, online.Skip(1).Select(l => l.Split(',').Length));
+            Assert.Contains("1/3Bottle6", online[6]);
             Assert.Equal("1/22A,2/23R,3/20P", online[7]);
             Assert.Equal("1/36", online[9]);
 
             Assert.Equal("Mineral Water 330ml", (await app.GetVisItemByCode(22, "1001")).Single().NameEnglish);
             Assert.Equal("1003", (await app.GetVisItemByName(22, "Chips")).Single().ItemCode);
+            Assert.Equal("1003", (await app.GetVisItemByName(22, "Potato")).Single().ItemCode);
+            Assert.Equal("1005", (await app.GetVisItemByCode(22, "Fresh")).Single().ItemCode);
             Assert.Equal(1, await app.NextInvoiceNumber());
 
             CrossConnectivity.Current.IsConnected = false;
@@ -148,6 +153,31 @@ namespace CyriRel.Tests
             Assert.Equal(77, Balance(3));
             Assert.Equal(120, Balance(2));
             Assert.Equal(2, await app.NextInvoiceNumber());
+
+            // expiry-tracked lines (Opt2 bit 4) and a fractional quantity, saved under a culture with day-first dates and a decimal comma
+            Query("INSERT INTO tblMatExpBalance (Tp, MID, WID, ExpDate, BIn, BOut) VALUES (1, 4, 1, '2027-03-05', 10, 0), (1, 4, 1, '2027-01-31', 10, 0), (1, 5, 1, '2027-02-28', 10, 0), (1, 2, 1, '2027-01-10', 5, 0), (1, 2, 1, '2027-02-10', 5, 0), (1, 2, 1, '2027-03-10', 5, 0)");
+            var second = new VisInvoiceInfo
+            {
+                GetINum = "2", GetIType = 22, GetTp = 22, GetPropID = 1, GetBook = "A", GetIDate = DateTime.Today, GetC_Time = "10:00:00", GetUserInvName = "admin", GetDebt = 3, GetCredit = 6, GetCValue = 1,
+                Details = new List<VisMatMoves>
+                {
+                    new VisMatMoves { GetMID = 4, GetQuant = 4, GetPrice = 4.5, GetWID = 1, GetOpt2 = 16, GetExpDate = "2027-01-31" },
+                    new VisMatMoves { GetMID = 5, GetQuant = 2, GetPrice = 6, GetWID = 1, GetOpt2 = 16, GetExpDate = "2027-06-30" },
+                    new VisMatMoves { GetMID = 2, GetQuant = 12, GetPrice = 2.5, GetWID = 1, GetOpt2 = 16 },
+                    new VisMatMoves { GetMID = 3, GetQuant = 1.5, GetPrice = 3, GetWID = 1, GetOpt2 = 16 },
+                    new VisMatMoves { GetMID = 1, GetQuant = 1, GetPrice = 1, GetWID = 1, GetIIgnore = 1 },
+                },
+            };
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+            bool saved = await app.AddVisInvoice(second);
+            CultureInfo.CurrentCulture = culture;
+            Assert.True(saved);
+            var iid = Query("SELECT IID FROM tblSaleInvoice WHERE Inum = '2'").Rows[0][0];
+            moves = Query("SELECT MID, Quant, Price1 FROM tblMatMoves WHERE IID = " + iid + " ORDER BY VID").Rows.Cast<DataRow>();
+            Assert.Equal(new[] { "4 4 2.7", "5 2 4.2", "2 12 1.5", "3 1.5 1.8", "1 1 1" }, moves.Select(r => string.Join(" ", r.ItemArray)));
+            Assert.Equal(new[] { 0.0, 4, 2, 2, 5, 5 }, Query("SELECT BOut FROM tblMatExpBalance ORDER BY ID").Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0])));
+            Assert.Equal(75.5, Balance(3));
             Assert.Empty(alerts);
         }
 
@@ -159,11 +189,20 @@ namespace CyriRel.Tests
             var voucher = new VisTakePaymentInfo { GetVtype = 1, GetVDate = DateTime.Today, GetAccNo = 4, GetUser = 1, GetVal = 150, GetNote = "Paid on account" };
             int pid = await vis.AddVoucherAsync(voucher);
             Assert.True(pid > 0);
+            Assert.Equal(0, await vis.AddVoucherAsync(voucher)); // sent again, e.g. on a retry
 
             var head = Query("SELECT PID, AID, Cred, GUID FROM tblTakePayment").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { pid, 4L, 150.0, voucher.GetGUID }, head.ItemArray);
             var move = Query("SELECT VID, AID, Deb, Price, Note, UserID FROM tblTakePaymentMoves").Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { pid, 4L, 150.0, 150.0, "Paid on account", 1 }, move.ItemArray);
+
+            // a card rate of 1.02 takes 95% of 2% off the amount; saved under a culture with day-first dates
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+            pid = await vis.AddVoucherAsync(new VisTakePaymentInfo { GetVtype = 1, GetVDate = new DateTime(2026, 1, 31), GetAccNo = 4, GetUser = 1, GetVal = 200, GetCcRate = 1.02 });
+            CultureInfo.CurrentCulture = culture;
+            Assert.Equal(new DateTime(2026, 1, 31), Query("SELECT VDate FROM tblTakePayment WHERE PID = " + pid).Rows[0][0]);
+            Assert.Equal(196.2, Convert.ToDouble(Query("SELECT Deb FROM tblTakePaymentMoves WHERE VID = " + pid).Rows[0][0]), 6);
             Assert.Empty(alerts);
         }
     }

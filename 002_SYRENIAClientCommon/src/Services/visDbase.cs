@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Threading.Tasks;
 using Core.Common.Model.Security;
 using SYRENIA.Client.Common.Interfaces;
@@ -239,7 +240,7 @@ namespace SYRENIA.Client.Common.Services
                             diff = invoice.GetcBonus - invoice.GetrBonus2;
 
                             SaveAnyDataTable(
-                                "UPDATE tblCustSupp SET [Bonus]=[Bonus]+" + diff + " Where (Aid =" +
+                                "UPDATE tblCustSupp SET [Bonus]=[Bonus]+" + diff.ToString(CultureInfo.InvariantCulture) + " Where (Aid =" +
                                 invoice.GetCSAID + ")");
                         }
                     }
@@ -415,7 +416,7 @@ namespace SYRENIA.Client.Common.Services
                 {
                     iid = 0;
                     b = exp.Message + " " + b;
-                    return iid;
+                    throw new System.Exception(b);
                 }
                 finally
                 {

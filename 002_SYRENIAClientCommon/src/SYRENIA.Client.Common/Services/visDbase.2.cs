@@ -2,6 +2,7 @@ using System.Data.SqlClient;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using SYRENIA.Client.Common.Models;
@@ -180,7 +181,7 @@ namespace SYRENIA.Client.Common.Services
                     #region ExpDate
                     if (IsDate(DateExp))
                     {
-                        DateExp = Convert.ToDateTime(DateExp).ToString("MM/dd/yyyy");
+                        DateExp = Convert.ToDateTime(DateExp).ToShortDateString();
                     }
                     else if (Convert.ToBoolean(opt2 & Convert.ToInt64(Math.Pow(2, 4))))
                     {
@@ -191,7 +192,7 @@ namespace SYRENIA.Client.Common.Services
                         DateExp = Convert.ToString(new DateTime(DateTime.Now.Year, 12, 31));
                     }
                     #endregion
-                    DateExp = Convert.ToDateTime(DateExp).ToString("MM/dd/yyyy");
+                    DateExp = Convert.ToDateTime(DateExp).ToShortDateString();
 
 
                     #region ExpDate2
@@ -237,7 +238,7 @@ namespace SYRENIA.Client.Common.Services
                     cmd.Parameters.AddWithValue("@WeightPrice", (mats.GetWeightPrice));
 
                     if (IsDate(DateExp))
-                    { cmd.Parameters.AddWithValue("@ExpDate", Convert.ToDateTime(DateExp).ToString("MM/dd/yyyy")); }
+                    { cmd.Parameters.AddWithValue("@ExpDate", Convert.ToDateTime(DateExp)); }
                     else
                     { cmd.Parameters.AddWithValue("@ExpDate", (SqlDbType.Date)).Value = ((((mats.GetExpDate != null) && (!(mats.GetExpDate == string.Empty)))) ? (object)(mats.GetExpDate) : (DBNull.Value)); }
 
@@ -365,14 +366,14 @@ namespace SYRENIA.Client.Common.Services
 
             try
             {
-                path = "Where (Mid =" + MID + ")And(IId =" + IID + ")And(IType =" + ITp + ")And(Price =" + Pdis + ")And(VDate ='" + Dt + "');";
+                path = "Where (Mid =" + MID + ")And(IId =" + IID + ")And(IType =" + ITp + ")And(Price =" + Pdis.ToString(CultureInfo.InvariantCulture) + ")And(VDate ='" + Dt.ToString(CultureInfo.InvariantCulture) + "');";
                 var myT = GetAnyDataTable("SELECT tblMatMoves.VID, tblMatMoves.MID, tblMatMoves.IID, tblMatMoves.IType, tblMatMoves.VDate, tblMatMoves.Quant FROM tblMatMoves " + path);
 
                 if (myT.Rows.Count >= 1)
                 {
                     code = ToInt32(myT.Rows[0]["VID"]);
 
-                    SaveAnyDataTable("UPDATE tblMatMoves SET [Quant]=[Quant] +" + Q + path);
+                    SaveAnyDataTable("UPDATE tblMatMoves SET [Quant]=[Quant] +" + Q.ToString(CultureInfo.InvariantCulture) + path);
                 }
                 if (myT != null)
                 {
@@ -477,6 +478,10 @@ namespace SYRENIA.Client.Common.Services
 
                     #region TakenBefore
                     CoumntOfTaken = GetVoucherFromGuid(voucher.GetGUID);
+                    if (CoumntOfTaken > 0)
+                    {
+                        return 0;
+                    }
                     #endregion
 
                     using (cmd = new SqlCommand("Insert Into tblTakePayment ([VType], [VNo], [VID], [VDate], [AID], [UID], [Doc], [Dval], [Cred], [Opt1], [Opt2], [Opt3], [Opt4], [Printed], [Comp], [Notes], [BookType], [BookNo], [DateTime], [CashG], [NoteToCash], [PosNo], [DrawerNo], [GUID], [BranchID]) VALUES " +
@@ -487,7 +492,7 @@ namespace SYRENIA.Client.Common.Services
                             cmd.Parameters.AddWithValue("@VType", (voucher.GetVtype));
                             cmd.Parameters.AddWithValue("@VNo", 9000);
                             cmd.Parameters.AddWithValue("@VID", (voucher.GetVid));
-                            cmd.Parameters.AddWithValue("@VDate", voucher.GetVDate.ToShortDateString());
+                            cmd.Parameters.AddWithValue("@VDate", voucher.GetVDate.Date);
                             cmd.Parameters.AddWithValue("@AID", ToInt64(voucher.GetAccNo));
                             cmd.Parameters.AddWithValue("@UID", ToInt32(voucher.GetUser));
                             cmd.Parameters.AddWithValue("@Doc", (SqlDbType.VarChar)).Value = ((((voucher.GetDocNo != null) && (!(voucher.GetDocNo == string.Empty)))) ? (object)(voucher.GetDocNo) : (DBNull.Value));
@@ -502,7 +507,7 @@ namespace SYRENIA.Client.Common.Services
                             cmd.Parameters.AddWithValue("@Notes", (SqlDbType.VarChar)).Value = ((((voucher.GetNote != null) && (!(voucher.GetNote == string.Empty)))) ? (object)(voucher.GetNote) : (DBNull.Value));
                             cmd.Parameters.AddWithValue("@BookType", (voucher.GetBookType));
                             cmd.Parameters.AddWithValue("@BookNo", (voucher.GetBookNo));
-                            cmd.Parameters.AddWithValue("@DateTime", voucher.GetVDate.ToShortDateString());
+                            cmd.Parameters.AddWithValue("@DateTime", voucher.GetVDate.Date);
                             cmd.Parameters.AddWithValue("@CashG", (voucher.GetCashG));
                             cmd.Parameters.AddWithValue("@NoteToCash", (voucher.GetNoteToCash));
                             cmd.Parameters.AddWithValue("@PosNo", (voucher.GetPosNo));
@@ -512,7 +517,7 @@ namespace SYRENIA.Client.Common.Services
                             cmd.ExecuteNonQuery();
                             if (res)
                             {
-                                strSql = "Select PID from tblTakePayment ORDER BY PID DESC";
+                                strSql = "Select PID from tblTakePayment WHERE [Guid] = '" + voucher.GetGUID.ToString() + "'";
                                 var xVID = GetData(path, strSql);
                                 if (xVID.Rows.Count >= 1)
                                 {
@@ -538,8 +543,8 @@ namespace SYRENIA.Client.Common.Services
                         var a1 = Amnt;
                         if (voucher.GetCcRate != 0)
                         {
-                            var Per = (voucher.GetCcRate - 1 * 100);
-                            Extra = 0.95 * (Per / 100);
+                            var Per = (voucher.GetCcRate - 1) * 100;
+                            Extra = Amnt * 0.95 * (Per / 100);
                             a1 = Amnt - Extra;
                         }
 

@@ -193,8 +193,8 @@ namespace SYRENIA.Client.Common.Services
                             _dtl0.Prz = 0;
                             try
                             {
-                                unitar = _dosomething.Find(u => u.Uid == _dtl0.Uid).ANa;
-                                uniten = _dosomething.Find(u => u.Uid == _dtl0.Uid).ENa;
+                                unitar = _dosomething.Find(u => u.Uid == _dtl0.Uid)?.ANa;
+                                uniten = _dosomething.Find(u => u.Uid == _dtl0.Uid)?.ENa;
                             }
                             catch (Exception)
                             {
@@ -220,8 +220,8 @@ namespace SYRENIA.Client.Common.Services
                             _dtl0.Prz = 0;
                             try
                             {
-                                unitar = _dosomething.Find(u => u.Uid == _dtl0.Uid).ANa;
-                                uniten = _dosomething.Find(u => u.Uid == _dtl0.Uid).ENa;
+                                unitar = _dosomething.Find(u => u.Uid == _dtl0.Uid)?.ANa;
+                                uniten = _dosomething.Find(u => u.Uid == _dtl0.Uid)?.ENa;
                             }
                             catch (Exception)
                             {
@@ -242,20 +242,20 @@ namespace SYRENIA.Client.Common.Services
                             CROSS APPLY(
                                 VALUES 
                                     (MID,Code2,PCode2,QtyCode2, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode2)), 
-                                    (MID,Code3,PCode3,QtyCode3, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode3)), 
-                                    (MID,Code4,PCode4,QtyCode4, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode4)), 
-                                    (MID,Code5,PCode5,QtyCode5, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode5)), 
-                                    (MID,Code6,PCode6,QtyCode6, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode6)), 
-                                    (MID,Code7,PCode7,QtyCode7, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode7)), 
-                                    (MID,Code8,PCode8,QtyCode8, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode8)), 
-                                    (MID,Code9,PCode9,QtyCode9, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode9)), 
-                                    (MID,Code10,PCode10,QtyCode10, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode10)), 
-                                    (MID,Code11,PCode11,QtyCode11, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode11)), 
-                                    (MID,Code12,PCode12,QtyCode12, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode12)), 
-                                    (MID,Code13,PCode13,QtyCode13, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode13)), 
-                                    (MID,Code14,PCode14,QtyCode14, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode14)), 
-                                    (MID,Code15,PCode15,QtyCode15, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode15)), 
-                                    (MID,Code16,PCode16,QtyCode16, (select top(1) UID from tblUnits where ANa = NCode2 OR ENa = NCode16)) 
+                                    (MID,Code3,PCode3,QtyCode3, (select top(1) UID from tblUnits where ANa = NCode3 OR ENa = NCode3)), 
+                                    (MID,Code4,PCode4,QtyCode4, (select top(1) UID from tblUnits where ANa = NCode4 OR ENa = NCode4)), 
+                                    (MID,Code5,PCode5,QtyCode5, (select top(1) UID from tblUnits where ANa = NCode5 OR ENa = NCode5)), 
+                                    (MID,Code6,PCode6,QtyCode6, (select top(1) UID from tblUnits where ANa = NCode6 OR ENa = NCode6)), 
+                                    (MID,Code7,PCode7,QtyCode7, (select top(1) UID from tblUnits where ANa = NCode7 OR ENa = NCode7)), 
+                                    (MID,Code8,PCode8,QtyCode8, (select top(1) UID from tblUnits where ANa = NCode8 OR ENa = NCode8)), 
+                                    (MID,Code9,PCode9,QtyCode9, (select top(1) UID from tblUnits where ANa = NCode9 OR ENa = NCode9)), 
+                                    (MID,Code10,PCode10,QtyCode10, (select top(1) UID from tblUnits where ANa = NCode10 OR ENa = NCode10)), 
+                                    (MID,Code11,PCode11,QtyCode11, (select top(1) UID from tblUnits where ANa = NCode11 OR ENa = NCode11)), 
+                                    (MID,Code12,PCode12,QtyCode12, (select top(1) UID from tblUnits where ANa = NCode12 OR ENa = NCode12)), 
+                                    (MID,Code13,PCode13,QtyCode13, (select top(1) UID from tblUnits where ANa = NCode13 OR ENa = NCode13)), 
+                                    (MID,Code14,PCode14,QtyCode14, (select top(1) UID from tblUnits where ANa = NCode14 OR ENa = NCode14)), 
+                                    (MID,Code15,PCode15,QtyCode15, (select top(1) UID from tblUnits where ANa = NCode15 OR ENa = NCode15)), 
+                                    (MID,Code16,PCode16,QtyCode16, (select top(1) UID from tblUnits where ANa = NCode16 OR ENa = NCode16)) 
                             ) t(MID, Code, prz, Cu, UID) 
                             where(not t.Code IS NULL) AND(not t.UID IS NULL) 
                             order by MID; ";
@@ -273,8 +273,8 @@ namespace SYRENIA.Client.Common.Services
                             _dtl0.Prz = ToDouble(Sqldr["prz"]);
                             try
                             {
-                                unitar = _dosomething.Find(u => u.Uid == _dtl0.Uid).ANa;
-                                uniten = _dosomething.Find(u => u.Uid == _dtl0.Uid).ENa;
+                                unitar = _dosomething.Find(u => u.Uid == _dtl0.Uid)?.ANa;
+                                uniten = _dosomething.Find(u => u.Uid == _dtl0.Uid)?.ENa;
                             }
                             catch (Exception)
                             {

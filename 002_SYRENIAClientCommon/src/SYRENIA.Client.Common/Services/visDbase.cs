@@ -192,7 +192,7 @@ namespace SYRENIA.Client.Common.Services
             }
             catch (Exception )
             {
-
+                throw;
             }
 
         }
@@ -509,7 +509,7 @@ namespace SYRENIA.Client.Common.Services
                     if (!string.IsNullOrEmpty(txtSearch))
                     {
 
-                            if((item.NameEnglish.ToLower().IndexOf(txtSearch.ToLower()) >= 0) || (item.NameOther.ToLower().IndexOf(txtSearch.ToLower()) >= 0) || (txtSearch.ToLower() == item.ItemCode))
+                            if((item.NameEnglish.ToLower().IndexOf(txtSearch.ToLower()) >= 0) || (item.NameOther.ToLower().IndexOf(txtSearch.ToLower()) >= 0) || (txtSearch.ToLower() == item.ItemCode.ToLower()))
                         {
                             ItemIsOk = true;
                         }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using SYRENIA.Client.Common.Interfaces;
@@ -136,7 +137,7 @@ namespace SYRENIA.Client.Common.Services
                         str4 = MyNumToDate(visMatMoves.GetExpDate2);
                         cpRice = visMatMoves.GetCPrice;
                         if (IsDate(str2))
-                            str2 = Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy");
+                            str2 = Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                         else
                             str2 = Convert.ToString(new DateTime(DateTime.Now.Year, 12, 31));
                         if (IsDate(str4))
@@ -154,6 +155,7 @@ namespace SYRENIA.Client.Common.Services
                         num17 = visMatMoves.GetIIgnore;
                         num12 = num3;
                         visMatMoves.GetPrice2 = num12;
+                        purchPrice = 0.0;
                         if (purchPrice <= 0.0 && num12 > 0.0)
                             purchPrice = num12 * num28;
                         visMatMoves.GetPrice1 = purchPrice;
@@ -198,12 +200,12 @@ namespace SYRENIA.Client.Common.Services
                             if (visMatMoves.GetMatKind != 11)
                             {
                                 if (ToInt32(num15 & Convert.ToInt64(Math.Pow(2.0, 21.0))) == 0)
-                                    SaveAnyDataTable("UPDATE tblMats SET [Balance]=[Balance]+" + (num2 * num14).ToString() + " Where (MID= " + num10.ToString() + ")");
+                                    SaveAnyDataTable("UPDATE tblMats SET [Balance]=[Balance]+" + (num2 * num14).ToString(CultureInfo.InvariantCulture) + " Where (MID= " + num10.ToString() + ")");
                                 str3 = "";
                                 str3 = "IF Not Exists (Select MID,WID From tblMatBalance Where (MID= " + num10.ToString() + ") AND (WID= " + num4.ToString() + "))";
-                                str3 = str3 + "INSERT INTO tblMatBalance (MID,WID,Balance,FBalance,ExpDate,Ord,LastQuant,LastDate,LastPrice,Lic)VALUES(" + num10.ToString() + "," + num4.ToString() + "," + (num2 * num14).ToString() + "," + 0.ToString() + ",'" + Convert.ToDateTime((object)str1).ToString("MM/dd/yyyy") + "'," + 1.ToString() + "," + (num2 * num14).ToString() + ",'" + Convert.ToDateTime((object)str1).ToString("MM/dd/yyyy") + "'," + (num3 * num28).ToString() + "," + num19.ToString() + ")";
+                                str3 = str3 + "INSERT INTO tblMatBalance (MID,WID,Balance,FBalance,ExpDate,Ord,LastQuant,LastDate,LastPrice,Lic)VALUES(" + num10.ToString() + "," + num4.ToString() + "," + (num2 * num14).ToString(CultureInfo.InvariantCulture) + "," + 0.ToString() + ",'" + Convert.ToDateTime((object)str1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "'," + 1.ToString() + "," + (num2 * num14).ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime((object)str1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "'," + (num3 * num28).ToString(CultureInfo.InvariantCulture) + "," + num19.ToString() + ")";
                                 str3 += "ELSE ";
-                                str3 = str3 + "UPDATE tblMatBalance SET [Balance]=[Balance]+" + (num2 * num14).ToString() + ",[LastQuant]=" + (num2 * num14).ToString() + ",[LastDate]='" + Convert.ToDateTime((object)str1).ToString("MM/dd/yyyy") + "',[LastPrice]=" + (num3 * num28).ToString() + " Where (MID =" + num10.ToString() + ")AND(WID =" + num4.ToString() + ")";
+                                str3 = str3 + "UPDATE tblMatBalance SET [Balance]=[Balance]+" + (num2 * num14).ToString(CultureInfo.InvariantCulture) + ",[LastQuant]=" + (num2 * num14).ToString(CultureInfo.InvariantCulture) + ",[LastDate]='" + Convert.ToDateTime((object)str1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "',[LastPrice]=" + (num3 * num28).ToString(CultureInfo.InvariantCulture) + " Where (MID =" + num10.ToString() + ")AND(WID =" + num4.ToString() + ")";
                                 SaveAnyDataTable(str3);
                             }
                         }
@@ -216,33 +218,33 @@ namespace SYRENIA.Client.Common.Services
                                 case 32:
                                 case 34:
                                 case 42:
-                                    if (IsDate(str2))
+                                    if (IsDate(visMatMoves.GetExpDate))
                                     {
-                                        s = " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ") And (ExpDate = '" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "');";
+                                        s = " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ") And (ExpDate = '" + str2 + "');";
                                         if (num17 == 0)
                                         {
                                             dataTable = GetAnyDataTable("Select * From tblMatExpBalance " + s);
                                             if (dataTable.Rows.Count <= 0)
                                             {
-                                                SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,Lic,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 1.ToString() + "," + num19.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "','" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "'," + num2.ToString() + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString() + "," + visMatMoves.GetSalePrice.ToString() + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy") + "')");
+                                                SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,Lic,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 1.ToString() + "," + num19.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + str2 + "','" + str2 + "'," + num2.ToString(CultureInfo.InvariantCulture) + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString(CultureInfo.InvariantCulture) + "," + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "')");
                                                 if (dataTable != null)
                                                     dataTable.Clear();
                                             }
                                             else if (ToInt32(dataTable.Rows[0]["Tp"]) == 0)
                                             {
-                                                s = " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ") And (ExpDate = '" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "') And (Tp = " + 1.ToString() + ");";
+                                                s = " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ") And (ExpDate = '" + str2 + "') And (Tp = " + 1.ToString() + ");";
                                                 dataTable = GetAnyDataTable("Select * From tblMatExpBalance " + s);
                                                 if (dataTable.Rows.Count <= 0)
                                                 {
-                                                    SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,Lic,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 1.ToString() + "," + num19.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "','" + Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy") + "'," + num2.ToString() + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString() + "," + visMatMoves.GetSalePrice.ToString() + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy") + "')");
+                                                    SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,Lic,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 1.ToString() + "," + num19.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + str2 + "','" + str2 + "'," + num2.ToString(CultureInfo.InvariantCulture) + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString(CultureInfo.InvariantCulture) + "," + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "')");
                                                     if (dataTable != null)
                                                         dataTable.Clear();
                                                 }
                                                 else
-                                                    SaveAnyDataTable("UPDATE tblMatExpBalance SET [BIn]=[BIn]+" + num2.ToString() + ",[Price]=" + (cpRice <= 0.0 ? num3 : cpRice).ToString() + ",[SalePrice]=" + visMatMoves.GetSalePrice.ToString() + s);
+                                                    SaveAnyDataTable("UPDATE tblMatExpBalance SET [BIn]=[BIn]+" + num2.ToString(CultureInfo.InvariantCulture) + ",[Price]=" + (cpRice <= 0.0 ? num3 : cpRice).ToString(CultureInfo.InvariantCulture) + ",[SalePrice]=" + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + s);
                                             }
                                             else
-                                                SaveAnyDataTable("UPDATE tblMatExpBalance SET [BIn]=[BIn]+" + num2.ToString() + ",[Price]=" + (cpRice <= 0.0 ? num3 : cpRice).ToString() + ",[SalePrice]=" + visMatMoves.GetSalePrice.ToString() + s);
+                                                SaveAnyDataTable("UPDATE tblMatExpBalance SET [BIn]=[BIn]+" + num2.ToString(CultureInfo.InvariantCulture) + ",[Price]=" + (cpRice <= 0.0 ? num3 : cpRice).ToString(CultureInfo.InvariantCulture) + ",[SalePrice]=" + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + s);
                                         }
                                     }
                                     this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
@@ -253,12 +255,13 @@ namespace SYRENIA.Client.Common.Services
                                 case 35:
                                 case 43:
                                     num27 = num2 + num6;
+                                    num25 = 0.0;
                                     dataTable = !IsDate(visMatMoves.GetExpDate) ? GetAnyDataTable("SELECT * From tblMatExpBalance Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")) ORDER BY tblMatExpBalance.ExpDate;") : GetAnyDataTable("SELECT * From tblMatExpBalance Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")) ORDER BY tblMatExpBalance.ExpDate Desc;");
                                     if (IsDate(visMatMoves.GetExpDate) && dataTable.Rows.Count >= 1)
                                     {
                                         foreach (DataRow row in dataTable.Rows)
                                         {
-                                            if (str2 == Convert.ToDateTime(row["ExpDate"]).ToShortDateString())
+                                            if (str2 == Convert.ToDateTime(row["ExpDate"]).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture))
                                             {
                                                 num25 = Math.Abs(ToDouble(row["BIn"]) - ToDouble(row["BOut"]));
                                                 break;
@@ -270,7 +273,7 @@ namespace SYRENIA.Client.Common.Services
                                         if (num27 <= num25)
                                         {
                                             if (num17 == 0)
-                                                SaveAnyDataTable(!(dataTable.Rows[0]["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut]+" + num27.ToString() + " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "')" : "UPDATE tblMatExpBalance SET [BOut]=" + num27.ToString() + " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "')");
+                                                SaveAnyDataTable(!(dataTable.Rows[0]["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut]+" + num27.ToString(CultureInfo.InvariantCulture) + " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "')" : "UPDATE tblMatExpBalance SET [BOut]=" + num27.ToString(CultureInfo.InvariantCulture) + " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "')");
                                             this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
                                         }
                                         else
@@ -278,19 +281,20 @@ namespace SYRENIA.Client.Common.Services
                                             foreach (DataRow row in dataTable.Rows)
                                             {
                                                 num24 = Math.Abs(ToDouble(row["BIn"]) - ToDouble(row["BOut"]));
-                                                str2 = Convert.ToDateTime(row["ExpDate"]).ToShortDateString();
+                                                str2 = Convert.ToDateTime(row["ExpDate"]).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                                                 if (num24 > 0.0)
                                                 {
                                                     if (num27 > num24)
                                                     {
                                                         if (num17 == 0)
                                                         {
-                                                            SaveAnyDataTable(!(row["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut] +" + num24.ToString() + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))" : "UPDATE tblMatExpBalance SET [BOut]=" + num24.ToString() + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))");
+                                                            SaveAnyDataTable(!(row["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut] +" + num24.ToString(CultureInfo.InvariantCulture) + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))" : "UPDATE tblMatExpBalance SET [BOut]=" + num24.ToString(CultureInfo.InvariantCulture) + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))");
                                                             num27 -= num24;
                                                         }
+                                                        continue;
                                                     }
                                                     else if (num17 == 0)
-                                                        SaveAnyDataTable(!(row["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut] +" + num27.ToString() + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))" : "UPDATE tblMatExpBalance SET [BOut]=" + num27.ToString() + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))");
+                                                        SaveAnyDataTable(!(row["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut] +" + num27.ToString(CultureInfo.InvariantCulture) + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))" : "UPDATE tblMatExpBalance SET [BOut]=" + num27.ToString(CultureInfo.InvariantCulture) + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))");
                                                     this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
                                                     if (num27 <= num24)
                                                     {
@@ -307,16 +311,18 @@ namespace SYRENIA.Client.Common.Services
                                                 dataTable = GetAnyDataTable("Select * From tblMatExpBalance " + s);
                                                 if (dataTable.Rows.Count <= 0)
                                                 {
-                                                    SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 2.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + str2 + "','" + str2 + "'," + num27.ToString() + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString() + "," + visMatMoves.GetSalePrice.ToString() + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy") + "')");
+                                                    SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 2.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + str2 + "','" + str2 + "'," + num27.ToString(CultureInfo.InvariantCulture) + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString(CultureInfo.InvariantCulture) + "," + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "')");
                                                     if (dataTable != null)
                                                         dataTable.Clear();
                                                 }
                                                 else
-                                                    SaveAnyDataTable("UPDATE tblMatExpBalance SET [BOut]=[BOut]+" + num27.ToString() + " " + s);
+                                                    SaveAnyDataTable("UPDATE tblMatExpBalance SET [BOut]=[BOut]+" + num27.ToString(CultureInfo.InvariantCulture) + " " + s);
                                                 this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
                                             }
                                         }
                                     }
+                                    else
+                                        this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
                                     break;
                             }
                         }
