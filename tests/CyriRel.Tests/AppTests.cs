@@ -43,6 +43,12 @@ namespace CyriRel.Tests
 
                 run.Do("online", "tap loginBtn1", "tap Logout", "offline", "type loginText1 admin", "type loginText2 admin123", "tap loginBtn1");
                 Assert.IsType<TasksPage>(run.Page);
+                // the second login path keeps the saved book categories too
+                var app = (SYRENIA.Client.Common.Services.MainService)Xamarin.Forms.DependencyService.Get<SYRENIA.Client.Common.Interfaces.IMainService>();
+                var books = System.Threading.Tasks.Task.Run(async () => new[] { (await app.GetLoginInfo()).SaleBookCategoryId,
+                    (await app.LoginAsync2("admin", "admin123", true)).SaleBookCategoryId, (await app.GetLoginInfo()).SaleBookCategoryId }).Result;
+                Assert.NotEqual(System.Guid.Empty, books[0]);
+                Assert.Equal(books[0], books[2]);
                 run.Do("tap Logout", "type loginText2 wrong", "tap loginBtn1");
                 Assert.IsType<LoginPage>(run.Page);
             }

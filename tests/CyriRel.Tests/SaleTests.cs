@@ -72,8 +72,13 @@ namespace CyriRel.Tests
                 AddThreeItems(run);
                 run.Do("tap posBTN3", "tap posBTN8", "back", "tap Logout");
                 Assert.Empty(run.Server(api => api.GetMobileInvoiceListAsync()));
+                // one the server refuses (it has no Id) stays queued and is reported, not sent again and again
+                var queue = Xamarin.Forms.DependencyService.Get<SYRENIA.Client.Common.Interfaces.IDatabase>();
+                System.Threading.Tasks.Task.Run(() => queue.AddInvoiceAsync(new SYRENIA.Client.Common.Models.MobileInvoice { InvoiceNumber = 9 })).Wait();
 
-                run.Do("online", "type loginText1 admin", "type loginText2 admin123", "tap loginBtn1", "wait 2");
+                var said = run.Do("online", "type loginText1 admin", "type loginText2 admin123", "tap loginBtn1", "wait 2");
+                Assert.Contains("Error Sending invoices to the Server , invoice 9 was refused", said);
+                Assert.Equal(1, System.Threading.Tasks.Task.Run(() => queue.GetSaleCountAsync()).Result);
                 var sent = run.Server(api => api.GetMobileInvoiceListAsync()).Single();
                 Assert.Equal(21m, sent.InvoiceNet);
                 Assert.Equal(3, run.Server(api => api.GetMobileInvoiceAsync(sent.Id)).Details.Count);

@@ -104,12 +104,19 @@ namespace CyriRel.Tests
                 string.Join(",", (await app.GetSettingsPropEntry()).Select(p => p.GetPRID + "/" + p.GetTp)),
                 string.Join(",", (await app.GetSettingsPropOrders()).Select(p => p.GetZprid + "/" + p.GetTp)),
             };
+            // lists not loaded yet (null) are loaded on first use
+            visModule.InvoicePropertyList = null; visModule.OrderPropertyList = null; visModule.EntryPropertyList = null;
+            visModule.CurrencyList = null; visModule.ItemUnitsList = null; visModule.AccountDefList = null; visModule.AccountsList = null;
             var online = await lists();
             Assert.Equal("1Beverages,2Snacks,3Dairy", online[0]);
             Assert.Contains("1002Cola Can 355ml2.5", online[1]);
             Assert.Equal(new[] { 5, 3, 2, 12, 4, 9, 3, 2, 1 }, online.Skip(1).Select(l => l.Split(',').Length));
             Assert.Equal("1/22A,2/23R,3/20P", online[7]);
             Assert.Equal("1/36", online[9]);
+            visModule.InvoicePropertyList = null; visModule.OrderPropertyList = null; visModule.EntryPropertyList = null;
+            Assert.Equal(online[7], string.Join(",", (await app.GetAllPropInvoices()).Select(p => p.ZPRID + "/" + p.TP + p.Book)));
+            Assert.Equal(online[8], string.Join(",", (await app.GetAllPropEntry()).Select(p => p.GetPRID + "/" + p.GetTp)));
+            Assert.Equal(online[9], string.Join(",", (await app.GetAllPropOrders()).Select(p => p.GetZprid + "/" + p.GetTp)));
 
             Assert.Equal("Mineral Water 330ml", (await app.GetVisItemByCode(22, "1001")).Single().NameEnglish);
             Assert.Equal("1003", (await app.GetVisItemByName(22, "Chips")).Single().ItemCode);

@@ -37,8 +37,12 @@ namespace CyriRel.Tests
                 run.Do("tap Logout", "offline", "type loginText1 admin", "type loginText2 admin123", "tap loginBtn1",
                     "tap Voucher", "type CustomerCode yasmin", "type MyAmount 20", "tap voucherBtn1", "back", "tap Logout");
                 Assert.Empty(run.Server(api => api.GetMobilePaymentListAsync(0)));
+                // one the server refuses (it has no Id) stays queued and is reported, not sent again and again
+                var queue = Xamarin.Forms.DependencyService.Get<SYRENIA.Client.Common.Interfaces.IDatabase>();
+                System.Threading.Tasks.Task.Run(() => queue.AddPaymentVoucherAsync(new SYRENIA.Client.Common.Models.MobilPaymentVoucher { Number = 9, Amount = 1 })).Wait();
 
-                run.Do("online", "type loginText1 admin", "type loginText2 admin123", "tap loginBtn1", "wait 2");
+                var said = run.Do("online", "type loginText1 admin", "type loginText2 admin123", "tap loginBtn1", "wait 2");
+                Assert.Contains("Error Sending Payments to the Server , payment 9 was refused", said);
                 Assert.Equal(20m, run.Server(api => api.GetMobilePaymentListAsync(0)).Single().Amount);
             }
         }

@@ -178,7 +178,7 @@ namespace SYRENIA.Client.Common.Services
                             Revoke = li.Revoke,
                             IsLogin = true
                         };
-                        await database.SaveLoginInfoAsync(loginInfo);
+                        await database.SaveLoginInfoAsync(li);
                         loginSuccessful = true;
                     }
                 }
@@ -603,6 +603,11 @@ namespace SYRENIA.Client.Common.Services
                         {
                             await database.DeleteInvoiceAsync(invoice.Id);
                         }
+                        else
+                        {
+                            ShowAlert("Warning", "Error Sending invoices to the Server , invoice " + invoice.InvoiceNumber + " was refused", "OK");
+                            return false;
+                        }
                         invoice = (MobileInvoice)await database.GetNextInvoice();
                     } while (invoice != null);
                     ShowAlert("Done", "All Invoices has been sent to the Server", "OK");
@@ -644,6 +649,11 @@ namespace SYRENIA.Client.Common.Services
                         if (saved)
                         {
                             await database.DeletePaymentVoucherAsync(pv.Id);
+                        }
+                        else
+                        {
+                            ShowAlert("Warning", "Error Sending Payments to the Server , payment " + pv.Number + " was refused", "OK");
+                            return false;
                         }
                         pv = (MobilPaymentVoucher)await database.GetNextPaymentVoucher();
                     } while (pv != null);
@@ -937,7 +947,7 @@ namespace SYRENIA.Client.Common.Services
             try
             {
                 List<VisPropInvoiceList> result = new List<VisPropInvoiceList>();
-                if (SYRENIA.Client.Common.Models.visModule.InvoicePropertyList != null || SYRENIA.Client.Common.Models.visModule.InvoicePropertyList.Count == 0)
+                if (SYRENIA.Client.Common.Models.visModule.InvoicePropertyList == null || SYRENIA.Client.Common.Models.visModule.InvoicePropertyList.Count == 0)
                 {
                     if (!IsOnLine() || !IsConnectedToServer)
                     {
@@ -967,7 +977,7 @@ namespace SYRENIA.Client.Common.Services
             try
             {
                 List<VisPropertyInfo> result = new List<VisPropertyInfo>();
-                if (SYRENIA.Client.Common.Models.visModule.OrderPropertyList != null || SYRENIA.Client.Common.Models.visModule.OrderPropertyList.Count == 0)
+                if (SYRENIA.Client.Common.Models.visModule.OrderPropertyList == null || SYRENIA.Client.Common.Models.visModule.OrderPropertyList.Count == 0)
                 {
                     if (!IsOnLine() || !IsConnectedToServer)
                     {
@@ -998,7 +1008,7 @@ namespace SYRENIA.Client.Common.Services
             try
             {
                 List<VisPropVoucherList> result = new List<VisPropVoucherList>();
-                if (SYRENIA.Client.Common.Models.visModule.EntryPropertyList != null || SYRENIA.Client.Common.Models.visModule.EntryPropertyList.Count == 0)
+                if (SYRENIA.Client.Common.Models.visModule.EntryPropertyList == null || SYRENIA.Client.Common.Models.visModule.EntryPropertyList.Count == 0)
                 {
                     if (!IsOnLine() || !IsConnectedToServer)
                     {
@@ -1028,7 +1038,7 @@ namespace SYRENIA.Client.Common.Services
             try
             {
                 List<VisPropInvoiceList> result = new List<VisPropInvoiceList>();
-                if (SYRENIA.Client.Common.Models.visModule.InvoicePropertyList != null || SYRENIA.Client.Common.Models.visModule.InvoicePropertyList.Count == 0)
+                if (SYRENIA.Client.Common.Models.visModule.InvoicePropertyList == null || SYRENIA.Client.Common.Models.visModule.InvoicePropertyList.Count == 0)
                 {
                     if (!IsOnLine())
                     {
@@ -1059,7 +1069,7 @@ namespace SYRENIA.Client.Common.Services
             try
             {
                 List<VisPropertyInfo> result = new List<VisPropertyInfo>();
-                if (SYRENIA.Client.Common.Models.visModule.OrderPropertyList != null || SYRENIA.Client.Common.Models.visModule.OrderPropertyList.Count == 0)
+                if (SYRENIA.Client.Common.Models.visModule.OrderPropertyList == null || SYRENIA.Client.Common.Models.visModule.OrderPropertyList.Count == 0)
                 {
                     if (!IsOnLine())
                     {
@@ -1091,7 +1101,7 @@ namespace SYRENIA.Client.Common.Services
             try
             {
                 List<VisPropVoucherList> result = new List<VisPropVoucherList>();
-                if (SYRENIA.Client.Common.Models.visModule.EntryPropertyList != null || SYRENIA.Client.Common.Models.visModule.EntryPropertyList.Count == 0)
+                if (SYRENIA.Client.Common.Models.visModule.EntryPropertyList == null || SYRENIA.Client.Common.Models.visModule.EntryPropertyList.Count == 0)
                 {
                     if (!IsOnLine())
                     {
@@ -1122,7 +1132,7 @@ namespace SYRENIA.Client.Common.Services
             try
             {
                 List<VisCurrencyInfo> result = new List<VisCurrencyInfo>();
-                if (SYRENIA.Client.Common.Models.visModule.CurrencyList != null || SYRENIA.Client.Common.Models.visModule.CurrencyList.Count == 0)
+                if (SYRENIA.Client.Common.Models.visModule.CurrencyList == null || SYRENIA.Client.Common.Models.visModule.CurrencyList.Count == 0)
                 {
                     if (!IsOnLine())
                     {
@@ -1153,7 +1163,7 @@ namespace SYRENIA.Client.Common.Services
             try
             {
                 List<VisAccountDef> result = new List<VisAccountDef>();
-                if (SYRENIA.Client.Common.Models.visModule.AccountDefList != null || SYRENIA.Client.Common.Models.visModule.AccountDefList.Count == 0)
+                if (SYRENIA.Client.Common.Models.visModule.AccountDefList == null || SYRENIA.Client.Common.Models.visModule.AccountDefList.Count == 0)
                 {
                     if (!IsOnLine())
                     {
@@ -1184,7 +1194,7 @@ namespace SYRENIA.Client.Common.Services
             try
             {
                 List<VisAccounts> result = new List<VisAccounts>();
-                if (SYRENIA.Client.Common.Models.visModule.AccountsList != null || SYRENIA.Client.Common.Models.visModule.AccountsList.Count == 0)
+                if (SYRENIA.Client.Common.Models.visModule.AccountsList == null || SYRENIA.Client.Common.Models.visModule.AccountsList.Count == 0)
                 {
                     if (!IsOnLine())
                     {
@@ -1215,7 +1225,7 @@ namespace SYRENIA.Client.Common.Services
             try
             {
                 List<VisMatUnits> result = new List<VisMatUnits>();
-                if (SYRENIA.Client.Common.Models.visModule.ItemUnitsList != null || SYRENIA.Client.Common.Models.visModule.ItemUnitsList.Count == 0)
+                if (SYRENIA.Client.Common.Models.visModule.ItemUnitsList == null || SYRENIA.Client.Common.Models.visModule.ItemUnitsList.Count == 0)
                 {
                     if (!IsOnLine())
                     {

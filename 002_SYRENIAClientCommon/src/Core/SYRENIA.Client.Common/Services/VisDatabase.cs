@@ -31,8 +31,7 @@ namespace SYRENIA.Client.Common.Services
             }
             catch (Exception)
             {
-
-                 
+                throw;
             }
             
         }
@@ -215,7 +214,7 @@ namespace SYRENIA.Client.Common.Services
             }
             catch (Exception)
             {
- 
+                throw;
             }
             
         }
@@ -307,16 +306,19 @@ namespace SYRENIA.Client.Common.Services
         {
             try
             {
-                db.InsertAsync(invoice).Wait();
-
-                foreach (var item in invoice.Details)
+                await db.RunInTransactionAsync(c =>
                 {
-                    db.InsertAsync(item).Wait();
-                }
+                    c.Insert(invoice);
+
+                    foreach (var item in invoice.Details)
+                    {
+                        c.Insert(item);
+                    }
+                });
             }
-            catch (Exception x)
+            catch (Exception)
             {
-                string strErr = x.Message;
+                throw;
             }
         }
 
@@ -397,9 +399,9 @@ namespace SYRENIA.Client.Common.Services
             {
                 await db.InsertAsync(pv);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                var x = ex.Message;
+                throw;
             }
         }
 
@@ -608,16 +610,19 @@ namespace SYRENIA.Client.Common.Services
         {
             try
             {
-                db.InsertAsync(voucher).Wait();
-
-                foreach (var item in voucher.GetEnt_LS)
+                await db.RunInTransactionAsync(c =>
                 {
-                    db.InsertAsync(item).Wait();
-                }
+                    c.Insert(voucher);
+
+                    foreach (var item in voucher.GetEnt_LS)
+                    {
+                        c.Insert(item);
+                    }
+                });
             }
-            catch (Exception x)
+            catch (Exception)
             {
-                string strErr = x.Message;
+                throw;
             }
         }
 

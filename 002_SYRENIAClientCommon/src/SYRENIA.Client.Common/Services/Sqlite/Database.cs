@@ -26,7 +26,9 @@ namespace SYRENIA.Client.Common.Services
                 await CreateIndexs();
             }
             catch (Exception)
-            { }
+            {
+                throw;
+            }
         }
 
         #region  Item Category operations
@@ -96,6 +98,7 @@ namespace SYRENIA.Client.Common.Services
             }
             catch (Exception)
             {
+                throw;
             }
 
         }
@@ -164,11 +167,11 @@ namespace SYRENIA.Client.Common.Services
             await db.CreateIndexAsync<MobileItem>(i => i.NameOther, false);
             // Customer
             await db.CreateIndexAsync<MobileCustomer>(i => i.Id, true);
-            await db.CreateIndexAsync<MobileCustomer>(i => i.NameEnglish, true);
-            await db.CreateIndexAsync<MobileCustomer>(i => i.NameOther, true);
+            await db.CreateIndexAsync<MobileCustomer>(i => i.NameEnglish, false);
+            await db.CreateIndexAsync<MobileCustomer>(i => i.NameOther, false);
             // Sales
             await db.CreateIndexAsync<MobileInvoice>(i => i.Id, true);
-            await db.CreateIndexAsync<MobileInvoice>(i => i.InvoiceDate, true);
+            await db.CreateIndexAsync<MobileInvoice>(i => i.InvoiceDate, false);
 
             await db.CreateIndexAsync<MobilPaymentVoucher>(i => i.Id, true);
 
@@ -243,15 +246,18 @@ namespace SYRENIA.Client.Common.Services
         {
             try
             {
-                await db.InsertAsync(invoice);
-                foreach (var detail in invoice.Details)
+                await db.RunInTransactionAsync(c =>
                 {
-                    await db.InsertAsync(detail);
-                }
+                    c.Insert(invoice);
+                    foreach (var detail in invoice.Details)
+                    {
+                        c.Insert(detail);
+                    }
+                });
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                var x = e.Message;
+                throw;
             }
         }
         public async Task UpdateCounterAsync(MobileInvoice invoice)
@@ -309,9 +315,9 @@ namespace SYRENIA.Client.Common.Services
             {
                 await db.InsertAsync(pv);
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                var x = e.Message;
+                throw;
             }
         }
 
