@@ -3,7 +3,7 @@
 -- Text columns compare without regard to case, as under SQL Server's default collation;
 -- datetime columns compare as dates (collation VISDATE, which the stand-in defines), whichever way the date is written.
 
--- users of the Vis program (visDbase.2.cs Login)
+-- users of the Vis program (visDbase.LoginVouchers.cs Login)
 CREATE TABLE tblUsers (
     UID INTEGER PRIMARY KEY AUTOINCREMENT,
     ANa nvarchar(100) COLLATE NOCASE,
@@ -21,7 +21,7 @@ CREATE TABLE tblUsers (
     Aid int DEFAULT 0
 );
 
--- the company (visDbase.2.cs AddVoucherAsync reads PostPay of the main row)
+-- the company (visDbase.LoginVouchers.cs AddVoucherAsync reads PostPay of the main row)
 CREATE TABLE tblCompInfo (
     CompID INTEGER PRIMARY KEY AUTOINCREMENT,
     ANa nvarchar(200) COLLATE NOCASE,
@@ -287,7 +287,7 @@ CREATE TABLE tblInfoInvoice (
     SName nvarchar(100) COLLATE NOCASE, DName nvarchar(100) COLLATE NOCASE
 );
 
--- invoice lines / stock moves (visDbase.2.cs SaveInvRow)
+-- invoice lines / stock moves (visDbase.LoginVouchers.cs SaveInvRow)
 CREATE TABLE tblMatMoves (
     VID INTEGER PRIMARY KEY AUTOINCREMENT,
     MID int, INum nvarchar(50) COLLATE NOCASE, Book nvarchar(20) COLLATE NOCASE,
@@ -369,7 +369,7 @@ CREATE TABLE tblCashReceipt (
     PubNum int DEFAULT 0, SubNum int DEFAULT 0, SessionID int DEFAULT 0, Itime nvarchar(20) COLLATE NOCASE
 );
 
--- voucher lines (visDbase.2.cs AddVoucherAsync); VID is the voucher's PID.
+-- voucher lines (visDbase.LoginVouchers.cs AddVoucherAsync); VID is the voucher's PID.
 -- The same columns serve the lines of cash payments and cash receipts.
 CREATE TABLE tblTakePaymentMoves (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,

@@ -1,14 +1,12 @@
 namespace SYRENIA.Client.Common.Models
 {
-    public class VisAccounts
-    {
+	public class VisAccountDef
+	{
+		public int Aid { get; set; }
+		public string ANa { get; set; } = null;
 
-        public int Aid { get; set; }
-        public string ANo { get; set; }
-        public string ANa { get; set; }
-        public string ENa { get; set; }
-        public double Debt { get; set; }
-        public double Credit { get; set; }
+		public string Note { get; set; } = null;
 
-    }
+		public int BranchId { get; set; }
+	}
 }
