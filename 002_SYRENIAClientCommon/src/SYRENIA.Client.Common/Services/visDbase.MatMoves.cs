@@ -17,201 +17,201 @@ namespace SYRENIA.Client.Common.Services
             int Debt,
             ref string Err_Msg)
         {
-            int num1 = 0;
-            string s = null;
-            string str1;
-            string str2;
-            double cpRice;
-            double num2;
-            double num3;
-            double num4;
-            double num6 = 0.0;
+            int i = 0;
+            string sql = null;
+            string iDate;
+            string expDate;
+            double cPrice;
+            double quant;
+            double price;
+            double wid;
+            double bonus = 0.0;
             double purchPrice = 0.0;
-            double num8 = 0.0;
-            double num9 = 0.0;
-            int num10 = 0;
-            double num11;
-            double num12 = 0.0;
-            int num13 = 0;
-            int num14 = 0;
-            int num15 = 0;
-            string str3 = "";
-            int num17 = 0;
-            int num18 = 0;
-            int num19 = 0;
-            bool inVoice = false;
-            bool flag1 = false;
-            int num22 = 0;
-            int num23 = 0;
-            double num24 = 0.0;
-            double num25 = 0.0;
-            string str4 = "";
-            double num27 = 0.0;
-            double num28 = 1.0;
+            double price2 = 0.0;
+            double price3 = 0.0;
+            int mid = 0;
+            double cu;
+            double unitPrice = 0.0;
+            int iType = 0;
+            int gr = 0;
+            int opt2 = 0;
+            string balanceSql = "";
+            int iIgnore = 0;
+            int iid = 0;
+            int lic = 0;
+            bool isMinPrice = false;
+            bool isLastPrice = false;
+            int acc = 0;
+            int mode = 0;
+            double rowBalance = 0.0;
+            double dateBalance = 0.0;
+            string expDate2 = "";
+            double outQuant = 0.0;
+            double cValue = 1.0;
             DataTable dataTable = null;
             SqlCommand sqlCommand = visModule.DB_SQLConn.CreateCommand();
             Err_Msg = "";
             try
             {
-                num28 = item.GetCValue;
-                num18 = item.GetIID;
-                num13 = item.GetIType;
-                switch (num13)
+                cValue = item.GetCValue;
+                iid = item.GetIID;
+                iType = item.GetIType;
+                switch (iType)
                 {
                     case 20:
                     case 42:
-                        num22 = item.GetCredit;
-                        num14 = 1;
-                        flag1 = true;
-                        inVoice = true;
-                        num23 = 1;
+                        acc = item.GetCredit;
+                        gr = 1;
+                        isLastPrice = true;
+                        isMinPrice = true;
+                        mode = 1;
                         break;
                     case 21:
-                        num22 = item.GetDebt;
-                        num14 = -1;
-                        flag1 = false;
-                        inVoice = true;
-                        num23 = 10;
+                        acc = item.GetDebt;
+                        gr = -1;
+                        isLastPrice = false;
+                        isMinPrice = true;
+                        mode = 10;
                         break;
                     case 22:
                     case 39:
                     case 43:
-                        num22 = item.GetDebt;
-                        num14 = -1;
-                        flag1 = false;
-                        inVoice = false;
-                        num23 = 10;
+                        acc = item.GetDebt;
+                        gr = -1;
+                        isLastPrice = false;
+                        isMinPrice = false;
+                        mode = 10;
                         break;
                     case 23:
-                        num22 = item.GetCredit;
-                        num14 = 1;
-                        flag1 = false;
-                        inVoice = false;
-                        num23 = 1;
+                        acc = item.GetCredit;
+                        gr = 1;
+                        isLastPrice = false;
+                        isMinPrice = false;
+                        mode = 1;
                         break;
                     case 32:
-                        num22 = item.GetCredit;
-                        num14 = 1;
-                        flag1 = false;
-                        inVoice = false;
-                        num23 = 1;
+                        acc = item.GetCredit;
+                        gr = 1;
+                        isLastPrice = false;
+                        isMinPrice = false;
+                        mode = 1;
                         break;
                     case 33:
-                        num22 = item.GetDebt;
-                        num14 = -1;
-                        flag1 = false;
-                        inVoice = false;
-                        num23 = 10;
+                        acc = item.GetDebt;
+                        gr = -1;
+                        isLastPrice = false;
+                        isMinPrice = false;
+                        mode = 10;
                         break;
                     case 34:
-                        num22 = item.GetCredit;
-                        num14 = 1;
-                        flag1 = false;
-                        inVoice = false;
-                        num23 = 1;
+                        acc = item.GetCredit;
+                        gr = 1;
+                        isLastPrice = false;
+                        isMinPrice = false;
+                        mode = 1;
                         break;
                     case 38:
-                        num22 = item.GetCredit;
-                        num14 = 1;
-                        flag1 = false;
-                        inVoice = false;
-                        num23 = 1;
+                        acc = item.GetCredit;
+                        gr = 1;
+                        isLastPrice = false;
+                        isMinPrice = false;
+                        mode = 1;
                         break;
                 }
-                GetItemsInfo(num13, item.GetDebt, item.GetCredit, ref num22, ref num14, ref flag1, ref inVoice, ref num23);
+                GetItemsInfo(iType, item.GetDebt, item.GetCredit, ref acc, ref gr, ref isLastPrice, ref isMinPrice, ref mode);
                 VisMatMoves visMatMoves = new VisMatMoves();
-                num1 = 0;
-                while (num1 < item.Details.Count)
+                i = 0;
+                while (i < item.Details.Count)
                 {
-                    visMatMoves = item.Details[num1];
+                    visMatMoves = item.Details[i];
                     if (visMatMoves.GetMID > 0)
                     {
-                        s = "INSERT INTO tblMatMoves ([MID],[INum],[Book],[Quant],[Price],[IType],[Vdate],[IID],[Note],[AID],[WID],[Ord],[Doc],[Unit],[CU],[UID],[Lic],[Dis],[Rate],[Ch],[Mode],[Loc],[Weight],[WeightPrice],[ExpDate],[TaxID],[TaxTotal],[TaxRate],[Opt1],[Opt2],[ProjID],[ProjID1],[OrderID],[DRNoteID],[LPrice],[MPrice],[Tag],[Profit],[Length],[Width],[Height],[Volume],[AIDpurchase],[AIDpurchRet],[AIDsale],[AIDsaleRet],[AIDinv],[AIDcost],[AID1],[AID2],[PropID],[Lread],[Cread],[cOpt2],[Addpcent],[Addtot],[Dispcent],[Distot],[ColorID],[SizeID],[Price1],[Price2],[Price3],[Sal],[Disp],[Acc2],[Vol2],[Per2],[Acc3],[Vol3],[Per3],[MatG],[MKind],[SupID],[DesId],[DesPrice],[Tect],[SalePrice],[PrnReport],[IIgnore],[Expn1],[Expn2],[Expn3],[Expn4],[GUID_Mat],[clsAID],[ExpDate2],[OrderDate],[OrderOrd],[SubCode],[PlanID],[MatAcc],[FDateRent],[TDateRent],[MyNum],[SubCodeID],[Insurance_Pr],[Bonus],[DisLn2],[DisLn3],[Price4],[SuppCode],[TaxRateLn],[Dis2],[ClassTax],[AIDTax],[TermTax],[BranchID])values(@MID,@INum,@Book,@Quant,@Price,@IType,@Vdate,@IID,@Note,@AID,@WID,@Ord,@Doc,@Unit,@CU,@UID,@Lic,@Dis,@Rate,@Ch,@Mode,@Loc,@Weight,@WeightPrice,@ExpDate,@TaxID,@TaxTotal,@TaxRate,@Opt1,@Opt2,@ProjID,@ProjID1,@OrderID,@DRNoteID,@LPrice,@MPrice,@Tag,@Profit,@Length,@Width,@Height,@Volume,@AIDpurchase,@AIDpurchRet,@AIDsale,@AIDsaleRet,@AIDinv,@AIDcost,@AID1,@AID2,@PropID,@Lread,@Cread,@cOpt2,@Addpcent,@Addtot,@Dispcent,@Distot,@ColorID,@SizeID,@Price1,@Price2,@Price3,@Sal,@Disp,@Acc2,@Vol2,@Per2,@Acc3,@Vol3,@Per3,@MatG,@MKind,@SupID,@DesId,@DesPrice,@Tect,@SalePrice,@PrnReport,@IIgnore,@Expn1,@Expn2,@Expn3,@Expn4,@GUID_Mat,@clsAID,@ExpDate2,@OrderDate,@OrderOrd,@SubCode,@PlanID,@MatAcc,@FDateRent,@TDateRent,@MyNum,@SubCodeID,@Insurance_Pr,@Bonus,@DisLn2,@DisLn3,@Price4,@SuppCode,@TaxRateLn,@Dis2,@ClassTax ,@AIDTax ,@TermTax, @BranchID )";
-                        sqlCommand = new SqlCommand(s, visModule.DB_SQLConn, visModule.mySqlTrans);
+                        sql = "INSERT INTO tblMatMoves ([MID],[INum],[Book],[Quant],[Price],[IType],[Vdate],[IID],[Note],[AID],[WID],[Ord],[Doc],[Unit],[CU],[UID],[Lic],[Dis],[Rate],[Ch],[Mode],[Loc],[Weight],[WeightPrice],[ExpDate],[TaxID],[TaxTotal],[TaxRate],[Opt1],[Opt2],[ProjID],[ProjID1],[OrderID],[DRNoteID],[LPrice],[MPrice],[Tag],[Profit],[Length],[Width],[Height],[Volume],[AIDpurchase],[AIDpurchRet],[AIDsale],[AIDsaleRet],[AIDinv],[AIDcost],[AID1],[AID2],[PropID],[Lread],[Cread],[cOpt2],[Addpcent],[Addtot],[Dispcent],[Distot],[ColorID],[SizeID],[Price1],[Price2],[Price3],[Sal],[Disp],[Acc2],[Vol2],[Per2],[Acc3],[Vol3],[Per3],[MatG],[MKind],[SupID],[DesId],[DesPrice],[Tect],[SalePrice],[PrnReport],[IIgnore],[Expn1],[Expn2],[Expn3],[Expn4],[GUID_Mat],[clsAID],[ExpDate2],[OrderDate],[OrderOrd],[SubCode],[PlanID],[MatAcc],[FDateRent],[TDateRent],[MyNum],[SubCodeID],[Insurance_Pr],[Bonus],[DisLn2],[DisLn3],[Price4],[SuppCode],[TaxRateLn],[Dis2],[ClassTax],[AIDTax],[TermTax],[BranchID])values(@MID,@INum,@Book,@Quant,@Price,@IType,@Vdate,@IID,@Note,@AID,@WID,@Ord,@Doc,@Unit,@CU,@UID,@Lic,@Dis,@Rate,@Ch,@Mode,@Loc,@Weight,@WeightPrice,@ExpDate,@TaxID,@TaxTotal,@TaxRate,@Opt1,@Opt2,@ProjID,@ProjID1,@OrderID,@DRNoteID,@LPrice,@MPrice,@Tag,@Profit,@Length,@Width,@Height,@Volume,@AIDpurchase,@AIDpurchRet,@AIDsale,@AIDsaleRet,@AIDinv,@AIDcost,@AID1,@AID2,@PropID,@Lread,@Cread,@cOpt2,@Addpcent,@Addtot,@Dispcent,@Distot,@ColorID,@SizeID,@Price1,@Price2,@Price3,@Sal,@Disp,@Acc2,@Vol2,@Per2,@Acc3,@Vol3,@Per3,@MatG,@MKind,@SupID,@DesId,@DesPrice,@Tect,@SalePrice,@PrnReport,@IIgnore,@Expn1,@Expn2,@Expn3,@Expn4,@GUID_Mat,@clsAID,@ExpDate2,@OrderDate,@OrderOrd,@SubCode,@PlanID,@MatAcc,@FDateRent,@TDateRent,@MyNum,@SubCodeID,@Insurance_Pr,@Bonus,@DisLn2,@DisLn3,@Price4,@SuppCode,@TaxRateLn,@Dis2,@ClassTax ,@AIDTax ,@TermTax, @BranchID )";
+                        sqlCommand = new SqlCommand(sql, visModule.DB_SQLConn, visModule.mySqlTrans);
                         sqlCommand.CommandType = CommandType.Text;
-                        num10 = visMatMoves.GetMID;
-                        num15 = visMatMoves.GetOpt2;
+                        mid = visMatMoves.GetMID;
+                        opt2 = visMatMoves.GetOpt2;
                         if (!IsDate(visMatMoves.GetExpDate))
                             visMatMoves.GetExpDate = DateTime.Now.ToShortDateString();
-                        str2 = visMatMoves.GetExpDate;
-                        str4 = MyNumToDate(visMatMoves.GetExpDate2);
-                        cpRice = visMatMoves.GetCPrice;
-                        if (IsDate(str2))
-                            str2 = Convert.ToDateTime((object)str2).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+                        expDate = visMatMoves.GetExpDate;
+                        expDate2 = MyNumToDate(visMatMoves.GetExpDate2);
+                        cPrice = visMatMoves.GetCPrice;
+                        if (IsDate(expDate))
+                            expDate = Convert.ToDateTime(expDate).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                         else
-                            str2 = Convert.ToString(new DateTime(DateTime.Now.Year, 12, 31));
-                        if (IsDate(str4))
-                            str4 = Convert.ToDateTime((object)str4).ToString();
+                            expDate = Convert.ToString(new DateTime(DateTime.Now.Year, 12, 31));
+                        if (IsDate(expDate2))
+                            expDate2 = Convert.ToDateTime(expDate2).ToString();
                         else
-                            str4 = Convert.ToString(new DateTime(DateTime.Now.Year, 12, 31));
-                        num2 = visMatMoves.GetQuant;
-                        num3 = visMatMoves.GetPrice;
+                            expDate2 = Convert.ToString(new DateTime(DateTime.Now.Year, 12, 31));
+                        quant = visMatMoves.GetQuant;
+                        price = visMatMoves.GetPrice;
                         visMatMoves.GetDis = visMatMoves.GetRate;
-                        num4 = visMatMoves.GetWID;
-                        num11 = visMatMoves.GetCu;
-                        if (num11 <= 0.0)
-                            num11 = 1.0;
-                        num3 /= num11;
-                        num17 = visMatMoves.GetIIgnore;
-                        num12 = num3;
-                        visMatMoves.GetPrice2 = num12;
+                        wid = visMatMoves.GetWID;
+                        cu = visMatMoves.GetCu;
+                        if (cu <= 0.0)
+                            cu = 1.0;
+                        price /= cu;
+                        iIgnore = visMatMoves.GetIIgnore;
+                        unitPrice = price;
+                        visMatMoves.GetPrice2 = unitPrice;
                         purchPrice = 0.0;
-                        if (purchPrice <= 0.0 && num12 > 0.0)
-                            purchPrice = num12 * num28;
+                        if (purchPrice <= 0.0 && unitPrice > 0.0)
+                            purchPrice = unitPrice * cValue;
                         visMatMoves.GetPrice1 = purchPrice;
-                        visMatMoves.GetIID = num18;
-                        visMatMoves.GetItype = num13;
-                        num2 *= num11;
-                        num6 *= num11;
-                        str1 = item.GetIDate.ToString();
-                        if (num17 == 0)
+                        visMatMoves.GetIID = iid;
+                        visMatMoves.GetItype = iType;
+                        quant *= cu;
+                        bonus *= cu;
+                        iDate = item.GetIDate.ToString();
+                        if (iIgnore == 0)
                         {
-                            dataTable = GetAnyDataTable("Select Price1, Price2, Price3 From tblMatPrices Where (MID= " + num10.ToString() + ")");
+                            dataTable = GetAnyDataTable("Select Price1, Price2, Price3 From tblMatPrices Where (MID= " + mid.ToString() + ")");
                             if (dataTable.Rows.Count >= 1)
                             {
                                 purchPrice = !Convert.ToBoolean(visMatMoves.GetPropOpt4 & Convert.ToInt64(Math.Pow(2.0, 19.0))) ? ToDouble(dataTable.Rows[0]["Price1"]) : visMatMoves.GetCPrice;
-                                num8 = ToDouble(dataTable.Rows[0]["Price2"]);
-                                num9 = ToDouble(dataTable.Rows[0]["Price3"]);
+                                price2 = ToDouble(dataTable.Rows[0]["Price2"]);
+                                price3 = ToDouble(dataTable.Rows[0]["Price3"]);
                             }
                             else
                             {
                                 purchPrice = 0.0;
-                                num8 = 0.0;
-                                num9 = 0.0;
+                                price2 = 0.0;
+                                price3 = 0.0;
                             }
                             if (Ed)
                             {
                                 purchPrice = visMatMoves.GetPrice01;
-                                num8 = visMatMoves.GetPrice02;
-                                num9 = visMatMoves.GetPrice03;
+                                price2 = visMatMoves.GetPrice02;
+                                price3 = visMatMoves.GetPrice03;
                             }
                             if (item.GetRetInv_ID > 0)
                             {
                                 purchPrice = visMatMoves.GetPrice01;
-                                num8 = visMatMoves.GetPrice02;
-                                num9 = visMatMoves.GetPrice03;
+                                price2 = visMatMoves.GetPrice02;
+                                price3 = visMatMoves.GetPrice03;
                             }
                             if (dataTable != null)
                                 dataTable.Clear();
                             if (Convert.ToBoolean(visMatMoves.GetPropOpt3 & Convert.ToInt64(Math.Pow(2.0, 26.0))))
                                 purchPrice = !Convert.ToBoolean(visMatMoves.GetPropOpt4 & Convert.ToInt64(Math.Pow(2.0, 19.0))) ? visMatMoves.GetPrice1 : visMatMoves.GetCPrice;
-                            if (str1 == "")
-                                str1 = visMatMoves.GetVdate;
+                            if (iDate == "")
+                                iDate = visMatMoves.GetVdate;
                             if (visMatMoves.GetMatKind != 11)
                             {
-                                if (ToInt32(num15 & Convert.ToInt64(Math.Pow(2.0, 21.0))) == 0)
-                                    SaveAnyDataTable("UPDATE tblMats SET [Balance]=[Balance]+" + (num2 * num14).ToString(CultureInfo.InvariantCulture) + " Where (MID= " + num10.ToString() + ")");
-                                str3 = "";
-                                str3 = "IF Not Exists (Select MID,WID From tblMatBalance Where (MID= " + num10.ToString() + ") AND (WID= " + num4.ToString() + "))";
-                                str3 = str3 + "INSERT INTO tblMatBalance (MID,WID,Balance,FBalance,ExpDate,Ord,LastQuant,LastDate,LastPrice,Lic)VALUES(" + num10.ToString() + "," + num4.ToString() + "," + (num2 * num14).ToString(CultureInfo.InvariantCulture) + "," + 0.ToString() + ",'" + Convert.ToDateTime((object)str1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "'," + 1.ToString() + "," + (num2 * num14).ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime((object)str1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "'," + (num3 * num28).ToString(CultureInfo.InvariantCulture) + "," + num19.ToString() + ")";
-                                str3 += "ELSE ";
-                                str3 = str3 + "UPDATE tblMatBalance SET [Balance]=[Balance]+" + (num2 * num14).ToString(CultureInfo.InvariantCulture) + ",[LastQuant]=" + (num2 * num14).ToString(CultureInfo.InvariantCulture) + ",[LastDate]='" + Convert.ToDateTime((object)str1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "',[LastPrice]=" + (num3 * num28).ToString(CultureInfo.InvariantCulture) + " Where (MID =" + num10.ToString() + ")AND(WID =" + num4.ToString() + ")";
-                                SaveAnyDataTable(str3);
+                                if (ToInt32(opt2 & Convert.ToInt64(Math.Pow(2.0, 21.0))) == 0)
+                                    SaveAnyDataTable("UPDATE tblMats SET [Balance]=[Balance]+" + (quant * gr).ToString(CultureInfo.InvariantCulture) + " Where (MID= " + mid.ToString() + ")");
+                                balanceSql = "";
+                                balanceSql = "IF Not Exists (Select MID,WID From tblMatBalance Where (MID= " + mid.ToString() + ") AND (WID= " + wid.ToString() + "))";
+                                balanceSql = balanceSql + "INSERT INTO tblMatBalance (MID,WID,Balance,FBalance,ExpDate,Ord,LastQuant,LastDate,LastPrice,Lic)VALUES(" + mid.ToString() + "," + wid.ToString() + "," + (quant * gr).ToString(CultureInfo.InvariantCulture) + "," + 0.ToString() + ",'" + Convert.ToDateTime(iDate).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "'," + 1.ToString() + "," + (quant * gr).ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime(iDate).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "'," + (price * cValue).ToString(CultureInfo.InvariantCulture) + "," + lic.ToString() + ")";
+                                balanceSql += "ELSE ";
+                                balanceSql = balanceSql + "UPDATE tblMatBalance SET [Balance]=[Balance]+" + (quant * gr).ToString(CultureInfo.InvariantCulture) + ",[LastQuant]=" + (quant * gr).ToString(CultureInfo.InvariantCulture) + ",[LastDate]='" + Convert.ToDateTime(iDate).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "',[LastPrice]=" + (price * cValue).ToString(CultureInfo.InvariantCulture) + " Where (MID =" + mid.ToString() + ")AND(WID =" + wid.ToString() + ")";
+                                SaveAnyDataTable(balanceSql);
                             }
                         }
-                        if (Convert.ToBoolean(num15 & Convert.ToInt64(Math.Pow(2.0, 4.0))))
+                        if (Convert.ToBoolean(opt2 & Convert.ToInt64(Math.Pow(2.0, 4.0))))
                         {
-                            switch (num13)
+                            switch (iType)
                             {
                                 case 20:
                                 case 23:
@@ -220,124 +220,124 @@ namespace SYRENIA.Client.Common.Services
                                 case 42:
                                     if (IsDate(visMatMoves.GetExpDate))
                                     {
-                                        s = " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ") And (ExpDate = '" + str2 + "');";
-                                        if (num17 == 0)
+                                        sql = " Where (MID = " + mid.ToString() + ") And (WID = " + wid.ToString() + ") And (ExpDate = '" + expDate + "');";
+                                        if (iIgnore == 0)
                                         {
-                                            dataTable = GetAnyDataTable("Select * From tblMatExpBalance " + s);
+                                            dataTable = GetAnyDataTable("Select * From tblMatExpBalance " + sql);
                                             if (dataTable.Rows.Count <= 0)
                                             {
-                                                SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,Lic,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 1.ToString() + "," + num19.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + str2 + "','" + str2 + "'," + num2.ToString(CultureInfo.InvariantCulture) + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString(CultureInfo.InvariantCulture) + "," + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "')");
+                                                SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,Lic,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 1.ToString() + "," + lic.ToString() + "," + mid.ToString() + "," + wid.ToString() + ",'" + expDate + "','" + expDate + "'," + quant.ToString(CultureInfo.InvariantCulture) + "," + (cPrice <= 0.0 ? price : cPrice).ToString(CultureInfo.InvariantCulture) + "," + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime(expDate2).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "')");
                                                 if (dataTable != null)
                                                     dataTable.Clear();
                                             }
                                             else if (ToInt32(dataTable.Rows[0]["Tp"]) == 0)
                                             {
-                                                s = " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ") And (ExpDate = '" + str2 + "') And (Tp = " + 1.ToString() + ");";
-                                                dataTable = GetAnyDataTable("Select * From tblMatExpBalance " + s);
+                                                sql = " Where (MID = " + mid.ToString() + ") And (WID = " + wid.ToString() + ") And (ExpDate = '" + expDate + "') And (Tp = " + 1.ToString() + ");";
+                                                dataTable = GetAnyDataTable("Select * From tblMatExpBalance " + sql);
                                                 if (dataTable.Rows.Count <= 0)
                                                 {
-                                                    SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,Lic,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 1.ToString() + "," + num19.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + str2 + "','" + str2 + "'," + num2.ToString(CultureInfo.InvariantCulture) + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString(CultureInfo.InvariantCulture) + "," + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "')");
+                                                    SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,Lic,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 1.ToString() + "," + lic.ToString() + "," + mid.ToString() + "," + wid.ToString() + ",'" + expDate + "','" + expDate + "'," + quant.ToString(CultureInfo.InvariantCulture) + "," + (cPrice <= 0.0 ? price : cPrice).ToString(CultureInfo.InvariantCulture) + "," + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime(expDate2).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "')");
                                                     if (dataTable != null)
                                                         dataTable.Clear();
                                                 }
                                                 else
-                                                    SaveAnyDataTable("UPDATE tblMatExpBalance SET [BIn]=[BIn]+" + num2.ToString(CultureInfo.InvariantCulture) + ",[Price]=" + (cpRice <= 0.0 ? num3 : cpRice).ToString(CultureInfo.InvariantCulture) + ",[SalePrice]=" + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + s);
+                                                    SaveAnyDataTable("UPDATE tblMatExpBalance SET [BIn]=[BIn]+" + quant.ToString(CultureInfo.InvariantCulture) + ",[Price]=" + (cPrice <= 0.0 ? price : cPrice).ToString(CultureInfo.InvariantCulture) + ",[SalePrice]=" + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + sql);
                                             }
                                             else
-                                                SaveAnyDataTable("UPDATE tblMatExpBalance SET [BIn]=[BIn]+" + num2.ToString(CultureInfo.InvariantCulture) + ",[Price]=" + (cpRice <= 0.0 ? num3 : cpRice).ToString(CultureInfo.InvariantCulture) + ",[SalePrice]=" + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + s);
+                                                SaveAnyDataTable("UPDATE tblMatExpBalance SET [BIn]=[BIn]+" + quant.ToString(CultureInfo.InvariantCulture) + ",[Price]=" + (cPrice <= 0.0 ? price : cPrice).ToString(CultureInfo.InvariantCulture) + ",[SalePrice]=" + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + sql);
                                         }
                                     }
-                                    this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
+                                    this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, price2, price3, ref Err_Msg);
                                     break;
                                 case 21:
                                 case 22:
                                 case 33:
                                 case 35:
                                 case 43:
-                                    num27 = num2 + num6;
-                                    num25 = 0.0;
-                                    dataTable = !IsDate(visMatMoves.GetExpDate) ? GetAnyDataTable("SELECT * From tblMatExpBalance Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")) ORDER BY tblMatExpBalance.ExpDate;") : GetAnyDataTable("SELECT * From tblMatExpBalance Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")) ORDER BY tblMatExpBalance.ExpDate Desc;");
+                                    outQuant = quant + bonus;
+                                    dateBalance = 0.0;
+                                    dataTable = !IsDate(visMatMoves.GetExpDate) ? GetAnyDataTable("SELECT * From tblMatExpBalance Where ((MID = " + mid.ToString() + ") And (WID = " + wid.ToString() + ")) ORDER BY tblMatExpBalance.ExpDate;") : GetAnyDataTable("SELECT * From tblMatExpBalance Where ((MID = " + mid.ToString() + ") And (WID = " + wid.ToString() + ")) ORDER BY tblMatExpBalance.ExpDate Desc;");
                                     if (IsDate(visMatMoves.GetExpDate) && dataTable.Rows.Count >= 1)
                                     {
                                         foreach (DataRow row in dataTable.Rows)
                                         {
-                                            if (str2 == Convert.ToDateTime(row["ExpDate"]).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture))
+                                            if (expDate == Convert.ToDateTime(row["ExpDate"]).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture))
                                             {
-                                                num25 = Math.Abs(ToDouble(row["BIn"]) - ToDouble(row["BOut"]));
+                                                dateBalance = Math.Abs(ToDouble(row["BIn"]) - ToDouble(row["BOut"]));
                                                 break;
                                             }
                                         }
                                     }
                                     if (dataTable.Rows.Count >= 1)
                                     {
-                                        if (num27 <= num25)
+                                        if (outQuant <= dateBalance)
                                         {
-                                            if (num17 == 0)
-                                                SaveAnyDataTable(!(dataTable.Rows[0]["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut]+" + num27.ToString(CultureInfo.InvariantCulture) + " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "')" : "UPDATE tblMatExpBalance SET [BOut]=" + num27.ToString(CultureInfo.InvariantCulture) + " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "')");
-                                            this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
+                                            if (iIgnore == 0)
+                                                SaveAnyDataTable(!(dataTable.Rows[0]["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut]+" + outQuant.ToString(CultureInfo.InvariantCulture) + " Where (MID = " + mid.ToString() + ") And (WID = " + wid.ToString() + ")And (ExpDate = '" + expDate + "')" : "UPDATE tblMatExpBalance SET [BOut]=" + outQuant.ToString(CultureInfo.InvariantCulture) + " Where (MID = " + mid.ToString() + ") And (WID = " + wid.ToString() + ")And (ExpDate = '" + expDate + "')");
+                                            this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, price2, price3, ref Err_Msg);
                                         }
                                         else
                                         {
                                             foreach (DataRow row in dataTable.Rows)
                                             {
-                                                num24 = Math.Abs(ToDouble(row["BIn"]) - ToDouble(row["BOut"]));
-                                                str2 = Convert.ToDateTime(row["ExpDate"]).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-                                                if (num24 > 0.0)
+                                                rowBalance = Math.Abs(ToDouble(row["BIn"]) - ToDouble(row["BOut"]));
+                                                expDate = Convert.ToDateTime(row["ExpDate"]).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+                                                if (rowBalance > 0.0)
                                                 {
-                                                    if (num27 > num24)
+                                                    if (outQuant > rowBalance)
                                                     {
-                                                        if (num17 == 0)
+                                                        if (iIgnore == 0)
                                                         {
-                                                            SaveAnyDataTable(!(row["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut] +" + num24.ToString(CultureInfo.InvariantCulture) + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))" : "UPDATE tblMatExpBalance SET [BOut]=" + num24.ToString(CultureInfo.InvariantCulture) + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))");
-                                                            num27 -= num24;
+                                                            SaveAnyDataTable(!(row["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut] +" + rowBalance.ToString(CultureInfo.InvariantCulture) + " Where ((MID = " + mid.ToString() + ") And (WID = " + wid.ToString() + ")And (ExpDate = '" + expDate + "'))" : "UPDATE tblMatExpBalance SET [BOut]=" + rowBalance.ToString(CultureInfo.InvariantCulture) + " Where ((MID = " + mid.ToString() + ") And (WID = " + wid.ToString() + ")And (ExpDate = '" + expDate + "'))");
+                                                            outQuant -= rowBalance;
                                                         }
                                                         continue;
                                                     }
-                                                    else if (num17 == 0)
-                                                        SaveAnyDataTable(!(row["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut] +" + num27.ToString(CultureInfo.InvariantCulture) + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))" : "UPDATE tblMatExpBalance SET [BOut]=" + num27.ToString(CultureInfo.InvariantCulture) + " Where ((MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ")And (ExpDate = '" + str2 + "'))");
-                                                    this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
-                                                    if (num27 <= num24)
+                                                    else if (iIgnore == 0)
+                                                        SaveAnyDataTable(!(row["BOut"] is DBNull) ? "UPDATE tblMatExpBalance SET [BOut]=[BOut] +" + outQuant.ToString(CultureInfo.InvariantCulture) + " Where ((MID = " + mid.ToString() + ") And (WID = " + wid.ToString() + ")And (ExpDate = '" + expDate + "'))" : "UPDATE tblMatExpBalance SET [BOut]=" + outQuant.ToString(CultureInfo.InvariantCulture) + " Where ((MID = " + mid.ToString() + ") And (WID = " + wid.ToString() + ")And (ExpDate = '" + expDate + "'))");
+                                                    this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, price2, price3, ref Err_Msg);
+                                                    if (outQuant <= rowBalance)
                                                     {
-                                                        num27 = 0.0;
+                                                        outQuant = 0.0;
                                                         break;
                                                     }
                                                 }
                                             }
-                                            if (num27 > 0.0)
+                                            if (outQuant > 0.0)
                                             {
                                                 if (dataTable != null)
                                                     dataTable.Clear();
-                                                s = " Where (MID = " + num10.ToString() + ") And (WID = " + num4.ToString() + ") And (ExpDate = '" + str2 + "');";
-                                                dataTable = GetAnyDataTable("Select * From tblMatExpBalance " + s);
+                                                sql = " Where (MID = " + mid.ToString() + ") And (WID = " + wid.ToString() + ") And (ExpDate = '" + expDate + "');";
+                                                dataTable = GetAnyDataTable("Select * From tblMatExpBalance " + sql);
                                                 if (dataTable.Rows.Count <= 0)
                                                 {
-                                                    SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 2.ToString() + "," + num10.ToString() + "," + num4.ToString() + ",'" + str2 + "','" + str2 + "'," + num27.ToString(CultureInfo.InvariantCulture) + "," + (cpRice <= 0.0 ? num3 : cpRice).ToString(CultureInfo.InvariantCulture) + "," + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime((object)str4).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "')");
+                                                    SaveAnyDataTable("INSERT INTO tblMatExpBalance(Tp,MID,WID,ExpDate,FExpDate,BIn,Price,SalePrice,ExpDate2)values(" + 2.ToString() + "," + mid.ToString() + "," + wid.ToString() + ",'" + expDate + "','" + expDate + "'," + outQuant.ToString(CultureInfo.InvariantCulture) + "," + (cPrice <= 0.0 ? price : cPrice).ToString(CultureInfo.InvariantCulture) + "," + visMatMoves.GetSalePrice.ToString(CultureInfo.InvariantCulture) + ",'" + Convert.ToDateTime(expDate2).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "')");
                                                     if (dataTable != null)
                                                         dataTable.Clear();
                                                 }
                                                 else
-                                                    SaveAnyDataTable("UPDATE tblMatExpBalance SET [BOut]=[BOut]+" + num27.ToString(CultureInfo.InvariantCulture) + " " + s);
-                                                this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
+                                                    SaveAnyDataTable("UPDATE tblMatExpBalance SET [BOut]=[BOut]+" + outQuant.ToString(CultureInfo.InvariantCulture) + " " + sql);
+                                                this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, price2, price3, ref Err_Msg);
                                             }
                                         }
                                     }
                                     else
-                                        this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
+                                        this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, price2, price3, ref Err_Msg);
                                     break;
                             }
                         }
                         else
                         {
-                            this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, num8, num9, ref Err_Msg);
+                            this.SaveInvRow(sqlCommand, item, visMatMoves, Ed, purchPrice, price2, price3, ref Err_Msg);
                         }
                     }
-                    checked { ++num1; }
+                    i++;
                 }
                 return true;
             }
             catch (Exception ex)
             {
-                Err_Msg = ex.Message + " :Line" + num1.ToString();
+                Err_Msg = ex.Message + " :Line" + i.ToString();
                 return false;
             }
             finally
