@@ -54,36 +54,36 @@ namespace SYRENIA.Client.Common.Services
                             }
                             else
                             {
-                                var zz = 1;
-                                var zEnd = Right(dt.Rows[0]["MaxNum"].ToString(), zz);
+                                var ended = 1;
+                                var strSub = Right(dt.Rows[0]["MaxNum"].ToString(), ended);
 
 
-                                if (IsNumeric(zEnd))
+                                if (IsNumeric(strSub))
                                 {
-                                    if (ToInt32(zEnd) < 9)
+                                    if (ToInt32(strSub) < 9)
                                     {
-                                        zEnd = (ToInt32(zEnd) + 1).ToString();
-                                        TheNumber = Left(dt.Rows[0]["MaxNum"].ToString(), ToInt32(dt.Rows[0]["MaxNum"].ToString().Length) - 1) + zEnd;
+                                        strSub = (ToInt32(strSub) + 1).ToString();
+                                        TheNumber = Left(dt.Rows[0]["MaxNum"].ToString(), ToInt32(dt.Rows[0]["MaxNum"].ToString().Length) - 1) + strSub;
                                     }
                                     else
                                     {
-                                        while (IsNumeric(zEnd) && zz <= ToInt32(dt.Rows[0]["MaxNum"].ToString().Length))
+                                        while (IsNumeric(strSub) && ended <= ToInt32(dt.Rows[0]["MaxNum"].ToString().Length))
                                         {
-                                            zz = zz + 1;
-                                            zEnd = Right(dt.Rows[0]["MaxNum"].ToString(), zz);
-                                            if (IsNumeric(zEnd) == false)
+                                            ended = ended + 1;
+                                            strSub = Right(dt.Rows[0]["MaxNum"].ToString(), ended);
+                                            if (IsNumeric(strSub) == false)
                                             {
-                                                zz = zz - 1;
-                                                zEnd = Right(dt.Rows[0]["MaxNum"].ToString(), zz);
+                                                ended = ended - 1;
+                                                strSub = Right(dt.Rows[0]["MaxNum"].ToString(), ended);
                                                 break;
                                             }
                                         }
 
-                                        if (zz > 0)
+                                        if (ended > 0)
                                         {
-                                            zEnd = (ToInt32(zEnd) + 1).ToString();
+                                            strSub = (ToInt32(strSub) + 1).ToString();
 
-                                            TheNumber = Left(dt.Rows[0]["MaxNum"].ToString(), zz) + zEnd;
+                                            TheNumber = Left(dt.Rows[0]["MaxNum"].ToString(), ended) + strSub;
                                         }
                                         else
                                         {
@@ -131,7 +131,7 @@ namespace SYRENIA.Client.Common.Services
             var sqlstr = "";
             var authType = "";
 
-            var ProOr = new List<VisPropertyInfo>();
+            var propOrders = new List<VisPropertyInfo>();
 
             var SI = visModule._visServerInfo;
 
@@ -159,17 +159,17 @@ namespace SYRENIA.Client.Common.Services
                             P.GetAna = ToString(dr["ANa"]);
                             P.GetEna = ToString(dr["Ena"]);
                             P.GetTp = ToInt32(dr["Tp"]);
-                            ProOr.Add(P);
+                            propOrders.Add(P);
                         }
 
-                    return ProOr;
+                    return propOrders;
                 }
 
-                return ProOr;
+                return propOrders;
             }
             catch (Exception)
             {
-                return ProOr;
+                return propOrders;
             }
         }
 
@@ -180,22 +180,20 @@ namespace SYRENIA.Client.Common.Services
             var GUID = Guid.NewGuid();
 
 
-            var b = "";
+            var errMsg = "";
 
             var iType = 0;
-            var NDrow = 0;
+            var gr = 0;
             double diff = 0;
             var iid = 0;
-            var inoSm = 0;
-            var plusP = false;
-            var minusP = false;
-            var counNum = 0;
+            var acc = 0;
+            var isLastPrice = false;
+            var isMinPrice = false;
+            var mode = 0;
             
             var NewNumber = "";
 
-            var GetGUID = invoice.GetGUID != Guid.Empty ? invoice.GetGUID : Guid.NewGuid();
-
-            GUID = GetGUID;
+            GUID = invoice.GetGUID != Guid.Empty ? invoice.GetGUID : Guid.NewGuid();
 
             if (GetInvoiceFromGuid(GUID) > 0) return 0;
 
@@ -228,9 +226,9 @@ namespace SYRENIA.Client.Common.Services
                 var insertCommand = visModule.DB_SQLConn.CreateCommand();
                 var howBill = invoice.GetHowBill; //0 normal ,1 with item 
 
-                GetItemsInfo(iType, invoice.GetDebt, invoice.GetCredit, ref inoSm, ref NDrow,
-                    ref plusP,
-                    ref minusP, ref counNum);
+                GetItemsInfo(iType, invoice.GetDebt, invoice.GetCredit, ref acc, ref gr,
+                    ref isLastPrice,
+                    ref isMinPrice, ref mode);
                 try
                 {
                     if (invoice.GetTp == 22 || invoice.GetTp == 23)
@@ -406,8 +404,8 @@ namespace SYRENIA.Client.Common.Services
                     invoice.GetIID = iid;
                     invoice.GetGUID = GUID;
 
-                    if ((iid > 0) && !AddItemsToMovesSQL(invoice, false, invoice.GetDebt, ref b)) {
-                        throw new System.Exception(b);
+                    if ((iid > 0) && !AddItemsToMovesSQL(invoice, false, invoice.GetDebt, ref errMsg)) {
+                        throw new System.Exception(errMsg);
                     }
 
                     return iid;
@@ -415,8 +413,8 @@ namespace SYRENIA.Client.Common.Services
                 catch (SqlException exp)
                 {
                     iid = 0;
-                    b = exp.Message + " " + b;
-                    throw new System.Exception(b);
+                    errMsg = exp.Message + " " + errMsg;
+                    throw new System.Exception(errMsg);
                 }
                 finally
                 {
@@ -431,19 +429,13 @@ namespace SYRENIA.Client.Common.Services
                 var tableName = "";
                 var GUID = Guid.NewGuid();
                 var b = "";
-                var inoSm = 0;
-                var NDrow = 0;
-                var plusP = false;
-                var minusP = false;
 
                 var total = "TotalNet";
                 var NewNumber = "";
                 var Payment = 0;
                 try
                 {
-                    var GetGUID = voucher.GetGUID != Guid.Empty ? voucher.GetGUID : Guid.NewGuid();
-
-                    GUID = GetGUID;
+                    GUID = voucher.GetGUID != Guid.Empty ? voucher.GetGUID : Guid.NewGuid();
 
                     NewNumber = await NextVoucherNumberAsync(
                         ToByte(voucher.GetTtp));
