@@ -45,7 +45,7 @@ namespace SYRENIA.Client.Common.Interfaces
 
         Task<MobileItem> GetItemsDataByCodeAsync(int trnCode, string code);
 
-        Task<MobileItem[]> GetItemsDataByNameAsync(int trnCode, string code);
+        Task<MobileItem[]> GetItemsDataByNameAsync(int trnCode, string name);
 
         Task<ItemStocksQuantity[]> GetItemStockListAsync(Guid itemId);
         Task<ItemPrices> GetItemPriceListAsync(Guid itemId);

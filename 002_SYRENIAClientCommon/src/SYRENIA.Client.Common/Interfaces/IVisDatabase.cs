@@ -73,10 +73,10 @@ namespace SYRENIA.Client.Common.Interfaces
 
         Task AddCurrenciesAsync(List<VisCurrencyInfo> curr);
 
-        Task ReloadAccountDefAsync(List<VisAccountDef> curr);
+        Task ReloadAccountDefAsync(List<VisAccountDef> accountDefs);
         Task<List<VisAccountDef>> GetAccountDefAsync();
 
-        Task AddAccountDefAsync(List<VisAccountDef> curr);
+        Task AddAccountDefAsync(List<VisAccountDef> accountDefs);
 
 
         Task<VisInvoiceInfo> GetInvoiceGuidAsync(Guid id);
@@ -96,9 +96,9 @@ namespace SYRENIA.Client.Common.Interfaces
 
         Task DeleteAllInvoiceAsync();
 
-        Task ReloadAccountsAsync(List<VisAccounts> curr);
+        Task ReloadAccountsAsync(List<VisAccounts> accounts);
         Task<List<VisAccounts>> GetAccountsAsync();
-        Task AddAccountsAsync(List<VisAccounts> curr);
+        Task AddAccountsAsync(List<VisAccounts> accounts);
 
         Task<List<VisTakePaymentInfo>> GetAllVouchersAsync(int Tp);
         Task DeleteVoucherAsync(VisTakePaymentInfo entry);
@@ -109,7 +109,7 @@ namespace SYRENIA.Client.Common.Interfaces
 
         Task ReloadAllItemUnitsAsync(List<VisMatUnits> itemUnits);
         Task<List<VisMatUnits>> GetItemUnitsAsync();
-        Task AddItemUnitsAsync(List<VisMatUnits> curr);
+        Task AddItemUnitsAsync(List<VisMatUnits> itemUnits);
 
         Task ReloadUsersList(List<VisUser> users);
     }

@@ -30,7 +30,7 @@ namespace SYRENIA.Client.Common.Interfaces
         Task<List<VisAccounts>> LoadAccountsList();
         Task<List<VisMatUnits>> LoadItemUnitsList();
         Task<List<VisMobileItem>> GetItemByCodeAsync(string code);
-        Task<List<VisMobileItem>> GetItemByNameAsync(string code);
+        Task<List<VisMobileItem>> GetItemByNameAsync(string name);
 
     }
 }

@@ -386,19 +386,19 @@ namespace SYRENIA.Client.Common.Services
             {
                 if (Details.Count > 0)
                 {
-                    var b1 = Details.Find(o => o.ColName == "code");
-                    var b2 = Details.Find(o => o.ColName == "itemName");
-                    var b3 = Details.Find(o => o.ColName == "quantity");
-                    var b4 = Details.Find(o => o.ColName == "itemUnitId");
-                    var b5 = Details.Find(o => o.ColName == "price");
-                    var b6 = Details.Find(o => o.ColName == "total");
+                    var codeCol = Details.Find(o => o.ColName == "code");
+                    var nameCol = Details.Find(o => o.ColName == "itemName");
+                    var quantityCol = Details.Find(o => o.ColName == "quantity");
+                    var unitCol = Details.Find(o => o.ColName == "itemUnitId");
+                    var priceCol = Details.Find(o => o.ColName == "price");
+                    var totalCol = Details.Find(o => o.ColName == "total");
 
-                    if (b1 != null) result = result | Convert.ToInt64(Math.Pow(2, 1));
-                    if (b2 != null) result = result | Convert.ToInt64(Math.Pow(2, 2));
-                    if (b3 != null) result = result | Convert.ToInt64(Math.Pow(2, 3));
-                    if (b4 != null) result = result | Convert.ToInt64(Math.Pow(2, 4));
-                    if (b5 != null) result = result | Convert.ToInt64(Math.Pow(2, 5));
-                    if (b6 != null) result = result | Convert.ToInt64(Math.Pow(2, 6));
+                    if (codeCol != null) result = result | Convert.ToInt64(Math.Pow(2, 1));
+                    if (nameCol != null) result = result | Convert.ToInt64(Math.Pow(2, 2));
+                    if (quantityCol != null) result = result | Convert.ToInt64(Math.Pow(2, 3));
+                    if (unitCol != null) result = result | Convert.ToInt64(Math.Pow(2, 4));
+                    if (priceCol != null) result = result | Convert.ToInt64(Math.Pow(2, 5));
+                    if (totalCol != null) result = result | Convert.ToInt64(Math.Pow(2, 6));
                 }
 
                 return result;
@@ -416,24 +416,24 @@ namespace SYRENIA.Client.Common.Services
             {
                 if (Details.Count > 0)
                 {
-                    var b1 = Details.Find(o => o.ColName == "code");
-                    var b2 = Details.Find(o => o.ColName == "itemName");
-                    var b3 = Details.Find(o => o.ColName == "quantity");
-                    var b4 = Details.Find(o => o.ColName == "itemUnitId");
-                    var b5 = Details.Find(o => o.ColName == "price");
-                    var b6 = Details.Find(o => o.ColName == "total");
+                    var codeCol = Details.Find(o => o.ColName == "code");
+                    var nameCol = Details.Find(o => o.ColName == "itemName");
+                    var quantityCol = Details.Find(o => o.ColName == "quantity");
+                    var unitCol = Details.Find(o => o.ColName == "itemUnitId");
+                    var priceCol = Details.Find(o => o.ColName == "price");
+                    var totalCol = Details.Find(o => o.ColName == "total");
 
-                    if (b1 != null) result = "~" + b1.ColHeader;
+                    if (codeCol != null) result = "~" + codeCol.ColHeader;
                     else result = "~";
-                    if (b2 != null) result += "~" + b2.ColHeader;
+                    if (nameCol != null) result += "~" + nameCol.ColHeader;
                     else result += "~";
-                    if (b3 != null) result += "~" + b3.ColHeader;
+                    if (quantityCol != null) result += "~" + quantityCol.ColHeader;
                     else result += "~";
-                    if (b4 != null) result += "~" + b4.ColHeader;
+                    if (unitCol != null) result += "~" + unitCol.ColHeader;
                     else result += "~";
-                    if (b5 != null) result += "~" + b5.ColHeader;
+                    if (priceCol != null) result += "~" + priceCol.ColHeader;
                     else result += "~";
-                    if (b6 != null) result += "~" + b6.ColHeader;
+                    if (totalCol != null) result += "~" + totalCol.ColHeader;
                     else result += "~";
                 }
 
@@ -585,15 +585,15 @@ namespace SYRENIA.Client.Common.Services
                 }
                 if (!isConnectedToServer)
                 {
-                    var l = await this.GetLoginInfo();
-                    var a = await LoginAsync(l.UserName, l.Password, true, true);
-                    if (a == null || !a.IsLogin)
+                    var savedLogin = await this.GetLoginInfo();
+                    var auth = await LoginAsync(savedLogin.UserName, savedLogin.Password, true, true);
+                    if (auth == null || !auth.IsLogin)
                     {
                         ShowAlert("Warning", "Unable to Login to the Server now!", "OK");
                         return false;
                     }
                 }
-                MobileInvoice invoice = (MobileInvoice)await database.GetNextInvoice();
+                MobileInvoice invoice = await database.GetNextInvoice();
                 if (invoice != null)
                 {
                     do
@@ -608,7 +608,7 @@ namespace SYRENIA.Client.Common.Services
                             ShowAlert("Warning", "Error Sending invoices to the Server , invoice " + invoice.InvoiceNumber + " was refused", "OK");
                             return false;
                         }
-                        invoice = (MobileInvoice)await database.GetNextInvoice();
+                        invoice = await database.GetNextInvoice();
                     } while (invoice != null);
                     ShowAlert("Done", "All Invoices has been sent to the Server", "OK");
                 }
@@ -632,15 +632,15 @@ namespace SYRENIA.Client.Common.Services
                 }
                 if (!isConnectedToServer)
                 {
-                    var l = await this.GetLoginInfo();
-                    var a = await LoginAsync(l.UserName, l.Password, true, true);
-                    if (a == null || !a.IsLogin)
+                    var savedLogin = await this.GetLoginInfo();
+                    var auth = await LoginAsync(savedLogin.UserName, savedLogin.Password, true, true);
+                    if (auth == null || !auth.IsLogin)
                     {
                         ShowAlert("Warning", "Unable to Login to the Server now!", "OK");
                         return false;
                     }
                 }
-                MobilPaymentVoucher pv = (MobilPaymentVoucher)await database.GetNextPaymentVoucher();
+                MobilPaymentVoucher pv = await database.GetNextPaymentVoucher();
                 if (pv != null)
                 {
                     do
@@ -655,7 +655,7 @@ namespace SYRENIA.Client.Common.Services
                             ShowAlert("Warning", "Error Sending Payments to the Server , payment " + pv.Number + " was refused", "OK");
                             return false;
                         }
-                        pv = (MobilPaymentVoucher)await database.GetNextPaymentVoucher();
+                        pv = await database.GetNextPaymentVoucher();
                     } while (pv != null);
                     ShowAlert("Done", "All Payments has been sent to the Server", "OK");
                 }
@@ -854,9 +854,9 @@ namespace SYRENIA.Client.Common.Services
             return await api.GetItemsDataByCodeAsync(trnCode, code);
         }
 
-        public async Task<MobileItem[]> GetMobileItemByName(int trnCode, string code)
+        public async Task<MobileItem[]> GetMobileItemByName(int trnCode, string name)
         {
-            return await api.GetItemsDataByNameAsync(trnCode, code);
+            return await api.GetItemsDataByNameAsync(trnCode, name);
         }
 
         public async Task<ItemStocksQuantity[]> GetItemStockList(Guid itemId)
@@ -1295,18 +1295,18 @@ namespace SYRENIA.Client.Common.Services
             }
         }
 
-        public async Task<List<VisMobileItem>> GetVisItemByName(int trnCode, string code)
+        public async Task<List<VisMobileItem>> GetVisItemByName(int trnCode, string name)
         {
             try
             {
                 List<VisMobileItem> result = new List<VisMobileItem>();
                 if (!IsOnLine())
                 {
-                    result = await visDatabase.GetItemByNameAsync(code);
+                    result = await visDatabase.GetItemByNameAsync(name);
                 }
                 else
                 {
-                    result = await visDbase.GetItemByNameAsync(code);
+                    result = await visDbase.GetItemByNameAsync(name);
                 }
                 return result;
             }

@@ -185,9 +185,9 @@ namespace SYRENIA.Client.Common.Services
             return await GetAsync<MobileItem>("api/items/bycode?code=" + Uri.EscapeDataString(code ?? "") + "&trn=" + trnCode);
         }
 
-        public async Task<MobileItem[]> GetItemsDataByNameAsync(int trnCode, string code)
+        public async Task<MobileItem[]> GetItemsDataByNameAsync(int trnCode, string name)
         {
-            return await GetAsync<MobileItem[]>("api/items/byname?name=" + Uri.EscapeDataString(code ?? "") + "&trn=" + trnCode);
+            return await GetAsync<MobileItem[]>("api/items/byname?name=" + Uri.EscapeDataString(name ?? "") + "&trn=" + trnCode);
         }
 
         public async Task<ItemStocksQuantity[]> GetItemStockListAsync(Guid itemId)

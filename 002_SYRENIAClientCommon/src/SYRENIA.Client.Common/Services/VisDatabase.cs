@@ -673,12 +673,12 @@ namespace SYRENIA.Client.Common.Services
 
         public async Task<List<VisTakePaymentInfo>> GetAllVouchersAsync(int Tp)
         {
-            List<VisTakePaymentInfo> invoices =await  db.Table<VisTakePaymentInfo>().Where(v=>v.GetTp==Tp).ToListAsync();
-            foreach (var inv in invoices)
+            List<VisTakePaymentInfo> vouchers =await  db.Table<VisTakePaymentInfo>().Where(v=>v.GetTp==Tp).ToListAsync();
+            foreach (var voucher in vouchers)
             {
-                inv.GetEnt_LS = await db.Table<VisEntryDetailsInfo>().Where(d => d.GetEGUID == inv.GetEGUID).ToListAsync();
+                voucher.GetEnt_LS = await db.Table<VisEntryDetailsInfo>().Where(d => d.GetEGUID == voucher.GetEGUID).ToListAsync();
             }
-            return invoices;
+            return vouchers;
 
         }
 
@@ -745,15 +745,15 @@ namespace SYRENIA.Client.Common.Services
 
         public async Task<List<VisMatUnits>> GetItemUnitsAsync()
         {
-            List<VisMatUnits> acc = await db.Table<VisMatUnits>().ToListAsync();
-            return acc;
+            List<VisMatUnits> itemUnits = await db.Table<VisMatUnits>().ToListAsync();
+            return itemUnits;
         }
 
-        public async Task AddItemUnitsAsync(List<VisMatUnits> acc)
+        public async Task AddItemUnitsAsync(List<VisMatUnits> itemUnits)
         {
             try
             {
-                await db.InsertAllAsync(acc, true);
+                await db.InsertAllAsync(itemUnits, true);
             }
             catch (Exception ex)
             {

@@ -469,9 +469,9 @@ namespace SYRENIA.Client.Common.Services
             return await GetItems(code);
         }
 
-        public async Task<List<VisMobileItem>> GetItemByNameAsync(string code)
+        public async Task<List<VisMobileItem>> GetItemByNameAsync(string name)
         {
-            return await GetItems(code, 0);
+            return await GetItems(name, 0);
         }
 
 
