@@ -81,7 +81,7 @@ namespace SYRENIA.Client.Common.Services{
             try
             {
                 #region "Load Mats from SQL"
-                string txt = "", IPadderss = "", Dbase = "", User = "", Password = "",qr = "";int Prid = 0; int Type = 0;
+                string txt = "", IPadderss = "", Dbase = "", User = "", Password = "",qr = "";int Prid = 0; int priceTypeId = 0;
                 List<VisMobileItem> Data = new List<VisMobileItem>();
                 visServerInfo visServerInfo = visModule._visServerInfo;
                 IPadderss = visServerInfo.IPadderss; Dbase = visServerInfo.Dbase; User = visServerInfo.User; Password = visServerInfo.Password;
@@ -102,7 +102,7 @@ namespace SYRENIA.Client.Common.Services{
                                 DataTable  dttype = visDbase.GetData(txt, qr);
                                 if (dttype != null )
                                 {
-                                    Type = visDbase.ToInt32(dttype.Rows[0]["Opt2"]);
+                                    priceTypeId = visDbase.ToInt32(dttype.Rows[0]["Opt2"]);
                                 }
                             }
                         }
@@ -119,9 +119,9 @@ namespace SYRENIA.Client.Common.Services{
                                 VisMobileItem D = new VisMobileItem();
                                 D.Id = visDbase.ToInt32(dr["Id"]);
                                 D.NameEnglish = visDbase.ToString(dr["NameEnglish"]); D.NameOther = visDbase.ToString(dr["NameOther"]);D.Description = visDbase.ToString(dr["Description"]);D.ItemCode = visDbase.ToString(dr["ItemCode"]);D.CategoryId = visDbase.ToInt32(dr["CategoryId"]);
-                               if(Type>0)
+                               if(priceTypeId>0)
                                 {
-                                    switch (Type)
+                                    switch (priceTypeId)
                                     {
                                         case 0:
                                             D.Price = visDbase.ToDouble(dr["Price"]);
@@ -221,7 +221,7 @@ namespace SYRENIA.Client.Common.Services{
             try
             {
                 #region "Load Mats from SQL"
-                string txt = "", IPadderss = "", Dbase = "", User = "", Password = "", qr = "";int Prid = 0; int Type = 0;
+                string txt = "", IPadderss = "", Dbase = "", User = "", Password = "", qr = "";int Prid = 0; int priceTypeId = 0;
                 List<VisMobileItem> Data = new List<VisMobileItem>();
                 visServerInfo visServerInfo = visModule._visServerInfo;
                 IPadderss = visServerInfo.IPadderss; Dbase = visServerInfo.Dbase; User = visServerInfo.User; Password = visServerInfo.Password;
@@ -242,7 +242,7 @@ namespace SYRENIA.Client.Common.Services{
                                 DataTable dttype = visDbase.GetData(txt, qr);
                                 if (dttype != null)
                                 {
-                                    Type = visDbase.ToInt32(dttype.Rows[0]["Opt2"]);
+                                    priceTypeId = visDbase.ToInt32(dttype.Rows[0]["Opt2"]);
                                 }
                             }
                         }
@@ -263,9 +263,9 @@ namespace SYRENIA.Client.Common.Services{
 
                                 
                                 
-                                if (Type > 0)
+                                if (priceTypeId > 0)
                                 {
-                                    switch (Type)
+                                    switch (priceTypeId)
                                     {
                                         case 0:
                                             D.Price = visDbase.ToDouble(dr["Price"]);

@@ -21,7 +21,7 @@ namespace SYRENIA.Client.Common.Services
             string _visDbase = "";
             string _visUSER = "";
             string _visPassword = "";
-            string _visCurrServ = "";
+            string _visSql = "";
             string _newnum = "";
 
             visServerInfo visCurrServInfo = visModule._visServerInfo;
@@ -31,23 +31,23 @@ namespace SYRENIA.Client.Common.Services
             _visUSER = visCurrServInfo.User;
             _visPassword = visCurrServInfo.Password;
 
-            string _visPersistSecurityInfo;
+            string _visIntegratedSecurity;
             if (!("0" == "1"))
             {
-                _visPersistSecurityInfo = "";
+                _visIntegratedSecurity = "";
             }
             else
             {
-                _visPersistSecurityInfo = ";Integrated Security=True";
+                _visIntegratedSecurity = ";Integrated Security=True";
             }
             try
             {
-                _visConString = "Data Source=" + _visIPAdderss + @";Initial Catalog = " + _visDbase + @";User Id =" + _visUSER + @";Password =" + _visPassword + @";Connection Timeout=" + tOut + _visPersistSecurityInfo;
+                _visConString = "Data Source=" + _visIPAdderss + @";Initial Catalog = " + _visDbase + @";User Id =" + _visUSER + @";Password =" + _visPassword + @";Connection Timeout=" + tOut + _visIntegratedSecurity;
                 Db_Connect(_visConString);
                 if ((visModule.DB_SQLConn.State == System.Data.ConnectionState.Open))
                 {
-                    _visCurrServ = "Select Max(Convert(int, [Inum])) As MaxNum From tblSaleInvoice Where PropID= " + GetPropId + " And IType=" + GetTp + ";";
-                    System.Data.DataTable _visDt = GetData(_visConString, _visCurrServ);
+                    _visSql = "Select Max(Convert(int, [Inum])) As MaxNum From tblSaleInvoice Where PropID= " + GetPropId + " And IType=" + GetTp + ";";
+                    System.Data.DataTable _visDt = GetData(_visConString, _visSql);
                     if (_visDt != null)
                     {
                         if (!(_visDt.Rows[0]["MaxNum"] is DBNull))
@@ -137,12 +137,12 @@ namespace SYRENIA.Client.Common.Services
             string _visDbase = "";
             string _visUSER = "";
             string _visPassword = "";
-            string _visCurrServ = "";
-            int _tblbarcode1 = 1;
+            string _visSql = "";
+            int _ord = 1;
             string unitar = "";
             string uniten = "";
             List<VisMatUnits> _units = new List<VisMatUnits>();
-            List<VisUnits> _dosomething = new List<VisUnits>();
+            List<VisUnits> _allUnits = new List<VisUnits>();
 
             visServerInfo visCurrServInfo = visModule._visServerInfo;
 
@@ -151,93 +151,91 @@ namespace SYRENIA.Client.Common.Services
             _visUSER = visCurrServInfo.User;
             _visPassword = visCurrServInfo.Password;
 
-            string _visPersistSecurityInfo;
+            string _visIntegratedSecurity;
             if (!("0" == "1"))
             {
-                _visPersistSecurityInfo = "";
+                _visIntegratedSecurity = "";
             }
             else
             {
-                _visPersistSecurityInfo = ";Integrated Security=True";
+                _visIntegratedSecurity = ";Integrated Security=True";
             }
             try
             {
-                _visConString = "Data Source=" + _visIPAdderss + @";Initial Catalog = " + _visDbase + @";User Id =" + _visUSER + @";Password =" + _visPassword + @";Connection Timeout=" + tOut + _visPersistSecurityInfo;
+                _visConString = "Data Source=" + _visIPAdderss + @";Initial Catalog = " + _visDbase + @";User Id =" + _visUSER + @";Password =" + _visPassword + @";Connection Timeout=" + tOut + _visIntegratedSecurity;
                 Db_Connect(_visConString);
                 if ((visModule.DB_SQLConn.State == System.Data.ConnectionState.Open))
                 {
-                    _dosomething.Add(new VisUnits() { Uid = 0, ANa = "بدون تحديد", ENa = "Not defined" });
-                    _visCurrServ = "SELECT UID, ANa, ENa FROM tblUnits";
-                    System.Data.DataTable _visDt = GetData(_visConString, _visCurrServ);
+                    _allUnits.Add(new VisUnits() { Uid = 0, ANa = "بدون تحديد", ENa = "Not defined" });
+                    _visSql = "SELECT UID, ANa, ENa FROM tblUnits";
+                    System.Data.DataTable _visDt = GetData(_visConString, _visSql);
                     if (_visDt != null)
                     {
-                        foreach (DataRow getAr in _visDt.Rows)
+                        foreach (DataRow unitRow in _visDt.Rows)
                         {
                             VisUnits _row = new VisUnits();
-                            _row.Uid = ToInt32(getAr["UID"]);
-                            _row.ANa = ToString(getAr["ANa"]);
-                            _row.ENa = ToString(getAr["ENa"]);
-                            _dosomething.Add(_row);
+                            _row.Uid = ToInt32(unitRow["UID"]);
+                            _row.ANa = ToString(unitRow["ANa"]);
+                            _row.ENa = ToString(unitRow["ENa"]);
+                            _allUnits.Add(_row);
                         }
                     }
-                    _visCurrServ = "SELECT 	Mid= i.mid, UID= i.uid, Cu= 1 FROM tblmats i";
-                    var _dt = GetData(_visConString, _visCurrServ);
+                    _visSql = "SELECT 	Mid= i.mid, UID= i.uid, Cu= 1 FROM tblmats i";
+                    var _dt = GetData(_visConString, _visSql);
                     if (_dt != null)
                     {
                         foreach (DataRow Sqldr in _dt.Rows)
                         {
-                            VisMatUnits _dtl0 = new VisMatUnits();
-                            _dtl0.Mid = ToInt32(Sqldr["Mid"]);
-                            _dtl0.Uid = ToInt32(Sqldr["UID"]);
-                            _dtl0.Cu = ToDouble(Sqldr["Cu"]);
-                            _dtl0.Prz = 0;
+                            VisMatUnits matUnit = new VisMatUnits();
+                            matUnit.Mid = ToInt32(Sqldr["Mid"]);
+                            matUnit.Uid = ToInt32(Sqldr["UID"]);
+                            matUnit.Cu = ToDouble(Sqldr["Cu"]);
+                            matUnit.Prz = 0;
                             try
                             {
-                                unitar = _dosomething.Find(u => u.Uid == _dtl0.Uid)?.ANa;
-                                uniten = _dosomething.Find(u => u.Uid == _dtl0.Uid)?.ENa;
+                                unitar = _allUnits.Find(u => u.Uid == matUnit.Uid)?.ANa;
+                                uniten = _allUnits.Find(u => u.Uid == matUnit.Uid)?.ENa;
                             }
                             catch (Exception)
                             {
                             }
-                            _dtl0.uANa = string.IsNullOrEmpty(unitar) ? "قطعة" : unitar;
-                            _dtl0.uENa = string.IsNullOrEmpty(uniten) ? "Piece" : uniten;
-                            _dtl0.Ord = _tblbarcode1;
-                            _units.Add(_dtl0);
-                            _tblbarcode1++;
+                            matUnit.uANa = string.IsNullOrEmpty(unitar) ? "قطعة" : unitar;
+                            matUnit.uENa = string.IsNullOrEmpty(uniten) ? "Piece" : uniten;
+                            matUnit.Ord = _ord;
+                            _units.Add(matUnit);
+                            _ord++;
                         }
                     }
-                    _dt = new System.Data.DataTable();
-                    _visCurrServ = "SELECT Mid =i.mid, UID= i.uid2,	Cu=i.cu2 FROM tblmats i WHERE i.uid2>0";
-                    _dt = GetData(_visConString, _visCurrServ);
+                    _visSql = "SELECT Mid =i.mid, UID= i.uid2,	Cu=i.cu2 FROM tblmats i WHERE i.uid2>0";
+                    _dt = GetData(_visConString, _visSql);
                     if (_dt != null)
                     {
                         foreach (DataRow Sqldr in _dt.Rows)
                         {
-                            VisMatUnits _dtl0 = new VisMatUnits();
-                            _dtl0.Mid = ToInt32(Sqldr["Mid"]);
-                            _dtl0.Uid = ToInt32(Sqldr["UID"]);
-                            _dtl0.Cu = ToDouble(Sqldr["Cu"]);
-                            _dtl0.Prz = 0;
+                            VisMatUnits matUnit = new VisMatUnits();
+                            matUnit.Mid = ToInt32(Sqldr["Mid"]);
+                            matUnit.Uid = ToInt32(Sqldr["UID"]);
+                            matUnit.Cu = ToDouble(Sqldr["Cu"]);
+                            matUnit.Prz = 0;
                             try
                             {
-                                unitar = _dosomething.Find(u => u.Uid == _dtl0.Uid)?.ANa;
-                                uniten = _dosomething.Find(u => u.Uid == _dtl0.Uid)?.ENa;
+                                unitar = _allUnits.Find(u => u.Uid == matUnit.Uid)?.ANa;
+                                uniten = _allUnits.Find(u => u.Uid == matUnit.Uid)?.ENa;
                             }
                             catch (Exception)
                             {
                             }
-                            _dtl0.uANa = string.IsNullOrEmpty(unitar) ? "قطعة" : unitar;
-                            _dtl0.uENa = string.IsNullOrEmpty(uniten) ? "Piece" : uniten;
-                            _dtl0.Ord = _tblbarcode1;
-                            _units.Add(_dtl0);
-                            _tblbarcode1++;
+                            matUnit.uANa = string.IsNullOrEmpty(unitar) ? "قطعة" : unitar;
+                            matUnit.uENa = string.IsNullOrEmpty(uniten) ? "Piece" : uniten;
+                            matUnit.Ord = _ord;
+                            _units.Add(matUnit);
+                            _ord++;
                         }
                     }
 
 
 
-                    _dt = new System.Data.DataTable();
-                    _visCurrServ = @"SELECT t.* 
+                    _visSql = @"SELECT t.* 
                             FROM tblmats
                             CROSS APPLY(
                                 VALUES 
@@ -260,30 +258,30 @@ namespace SYRENIA.Client.Common.Services
                             where(not t.Code IS NULL) AND(not t.UID IS NULL) 
                             order by MID; ";
 
-                    _dt = GetData(_visConString, _visCurrServ);
+                    _dt = GetData(_visConString, _visSql);
 
                     if (_dt != null)
                     {
                         foreach (DataRow Sqldr in _dt.Rows)
                         {
-                            VisMatUnits _dtl0 = new VisMatUnits();
-                            _dtl0.Mid = ToInt32(Sqldr["Mid"]);
-                            _dtl0.Uid = ToInt32(Sqldr["UID"]);
-                            _dtl0.Cu = ToDouble(Sqldr["Cu"]);
-                            _dtl0.Prz = ToDouble(Sqldr["prz"]);
+                            VisMatUnits matUnit = new VisMatUnits();
+                            matUnit.Mid = ToInt32(Sqldr["Mid"]);
+                            matUnit.Uid = ToInt32(Sqldr["UID"]);
+                            matUnit.Cu = ToDouble(Sqldr["Cu"]);
+                            matUnit.Prz = ToDouble(Sqldr["prz"]);
                             try
                             {
-                                unitar = _dosomething.Find(u => u.Uid == _dtl0.Uid)?.ANa;
-                                uniten = _dosomething.Find(u => u.Uid == _dtl0.Uid)?.ENa;
+                                unitar = _allUnits.Find(u => u.Uid == matUnit.Uid)?.ANa;
+                                uniten = _allUnits.Find(u => u.Uid == matUnit.Uid)?.ENa;
                             }
                             catch (Exception)
                             {
                             }
-                            _dtl0.uANa = string.IsNullOrEmpty(unitar) ? "قطعة" : unitar;
-                            _dtl0.uENa = string.IsNullOrEmpty(uniten) ? "Piece" : uniten;
-                            _dtl0.Ord = _tblbarcode1;
-                            _units.Add(_dtl0);
-                            _tblbarcode1++;
+                            matUnit.uANa = string.IsNullOrEmpty(unitar) ? "قطعة" : unitar;
+                            matUnit.uENa = string.IsNullOrEmpty(uniten) ? "Piece" : uniten;
+                            matUnit.Ord = _ord;
+                            _units.Add(matUnit);
+                            _ord++;
                         }                           
                     }
                 }
@@ -303,7 +301,7 @@ namespace SYRENIA.Client.Common.Services
             string _visDbase = "";
             string _visUSER = "";
             string _visPassword = "";
-            string _visCurrServ = "";
+            string _visSql = "";
             List<VisMobileItem> _visMobileItems = new List<VisMobileItem>();
             visServerInfo visCurrServInfo = visModule._visServerInfo;
           
@@ -312,22 +310,22 @@ namespace SYRENIA.Client.Common.Services
             _visUSER = visCurrServInfo.User;
             _visPassword = visCurrServInfo.Password;
 
-            string _visPersistSecurityInfo;
+            string _visIntegratedSecurity;
             if (!("0" == "1"))
             {
-                _visPersistSecurityInfo = "";
+                _visIntegratedSecurity = "";
             }
             else
             {
-                _visPersistSecurityInfo = ";Integrated Security=True";
+                _visIntegratedSecurity = ";Integrated Security=True";
             }
             try
             {
-                _visConString = "Data Source=" + _visIPAdderss + @";Initial Catalog = " + _visDbase + @";User Id =" + _visUSER + @";Password =" + _visPassword + @";Connection Timeout=" + tOut + _visPersistSecurityInfo;
+                _visConString = "Data Source=" + _visIPAdderss + @";Initial Catalog = " + _visDbase + @";User Id =" + _visUSER + @";Password =" + _visPassword + @";Connection Timeout=" + tOut + _visIntegratedSecurity;
                 Db_Connect(_visConString);
                 if ((visModule.DB_SQLConn.State == System.Data.ConnectionState.Open))
                 {
-                    int shprice = 0;
+                    int priceTypeId = 0;
 
                     try
                     {
@@ -335,13 +333,13 @@ namespace SYRENIA.Client.Common.Services
 
                         if(salepropid > 0)
                         {
-                            _visCurrServ = @"SELECT TOP(1) Opt2 FROM  tblPropInvoice WHERE ZPRID =" + salepropid.ToString();
+                            _visSql = @"SELECT TOP(1) Opt2 FROM  tblPropInvoice WHERE ZPRID =" + salepropid.ToString();
 
-                            DataTable datPropInv = GetData(_visConString, _visCurrServ);
+                            DataTable datPropInv = GetData(_visConString, _visSql);
 
                             if (datPropInv != null)
                             {
-                                shprice = ToInt32(datPropInv.Rows[0]["Opt2"]);
+                                priceTypeId = ToInt32(datPropInv.Rows[0]["Opt2"]);
                             }
                         }
                         
@@ -351,9 +349,9 @@ namespace SYRENIA.Client.Common.Services
 
                     }
 
-                    _visCurrServ = @"SELECT i.Mid as Id, i.ANa as NameOther, i.ENa as NameEnglish, i.Note as Description, i.Code as ItemCode, i.CATID as CategoryId, p.Price4 as Price, i.UID as UnitId, u.ANa as UnitNameOther, u.ENa as UnitNameEnglish, i.TaxRate as Tax, i.Opt1 as TblMatsOpt1, i.Opt2 as TblMatsOpt2, p.Price1 as Price1, p.Price2 as Price2, p.Price3 as Price3, p.Price4 as Price4, p.Price5 as Price5, p.Price6 as Price6, p.Price7 as Price7, p.Price8 as Price8, p.Price9 as Price9, p.Price10 as Price10,p.Price11 as Price11, p.Price12 as Price12, i.UID as UID, i.UID2 as UID2, i.TaxRate, i.TaxRate2, i.TaxKind, i.TaxKind2, i.CH, i.CU2, i.WIDin, i.WIDout, i.SaleDis, c.Opt2 as matClass FROM tblMats i INNER JOIN tblMatPrices p ON i.MID = p.MID JOIN tblUnits u ON u.UID = i.UID INNER JOIN tblMatClass c ON i.CLAID = c.CLAID ";
+                    _visSql = @"SELECT i.Mid as Id, i.ANa as NameOther, i.ENa as NameEnglish, i.Note as Description, i.Code as ItemCode, i.CATID as CategoryId, p.Price4 as Price, i.UID as UnitId, u.ANa as UnitNameOther, u.ENa as UnitNameEnglish, i.TaxRate as Tax, i.Opt1 as TblMatsOpt1, i.Opt2 as TblMatsOpt2, p.Price1 as Price1, p.Price2 as Price2, p.Price3 as Price3, p.Price4 as Price4, p.Price5 as Price5, p.Price6 as Price6, p.Price7 as Price7, p.Price8 as Price8, p.Price9 as Price9, p.Price10 as Price10,p.Price11 as Price11, p.Price12 as Price12, i.UID as UID, i.UID2 as UID2, i.TaxRate, i.TaxRate2, i.TaxKind, i.TaxKind2, i.CH, i.CU2, i.WIDin, i.WIDout, i.SaleDis, c.Opt2 as matClass FROM tblMats i INNER JOIN tblMatPrices p ON i.MID = p.MID JOIN tblUnits u ON u.UID = i.UID INNER JOIN tblMatClass c ON i.CLAID = c.CLAID ";
 
-                    DataTable dt = GetData(_visConString, _visCurrServ);
+                    DataTable dt = GetData(_visConString, _visSql);
 
                     if (dt != null)
                     {
@@ -367,9 +365,9 @@ namespace SYRENIA.Client.Common.Services
                             _row.ItemCode = ToString(Sqldr["ItemCode"]);
                             _row.CategoryId = ToInt32(Sqldr["CategoryId"]);
 
-                            if (shprice > 0)
+                            if (priceTypeId > 0)
                             {
-                                switch (shprice)
+                                switch (priceTypeId)
                                 {
                                     case (0):
                                         _row.Price = ToDouble(Sqldr["Price"]);

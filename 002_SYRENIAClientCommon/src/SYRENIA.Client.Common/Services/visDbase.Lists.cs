@@ -17,7 +17,7 @@ namespace SYRENIA.Client.Common.Services
         public async Task<List<VisMobileItem>> GetAllItemsWithCategoryId(int categoryId)
         {
             string cNa, cAdd, cSer, cDb, cUser, cPwd, dbConvertName, SQL;
-            cSer = ""; cAdd = ""; cDb = ""; cUser = ""; cPwd = ""; cNa = ""; SQL = ""; int priceTypeId = 0, propTp = 0; 
+            cSer = ""; cAdd = ""; cDb = ""; cUser = ""; cPwd = ""; cNa = ""; SQL = ""; int priceTypeId = 0, salePropId = 0; 
 
             cNa = ";Integrated Security=";
             var conNow = visModule._visServerInfo;
@@ -40,14 +40,14 @@ namespace SYRENIA.Client.Common.Services
                 {
                     try
                     {
-                        propTp = conNow.GetSalePropId;
-                        if (propTp > 0)
+                        salePropId = conNow.GetSalePropId;
+                        if (salePropId > 0)
                         {
-                            var cusSQL = "SELECT TOP(1) Opt2 FROM  tblPropInvoice WHERE ZPRID =" + propTp;
-                            DataTable dtCus = GetData(cNa, cusSQL);
-                            if (dtCus != null)
+                            var propSql = "SELECT TOP(1) Opt2 FROM  tblPropInvoice WHERE ZPRID =" + salePropId;
+                            DataTable dtPropInv = GetData(cNa, propSql);
+                            if (dtPropInv != null)
                             {
-                                priceTypeId = ToInt32(dtCus.Rows[0]["Opt2"]);
+                                priceTypeId = ToInt32(dtPropInv.Rows[0]["Opt2"]);
                             }
                         }
                     }
