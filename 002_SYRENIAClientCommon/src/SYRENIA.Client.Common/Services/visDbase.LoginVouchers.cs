@@ -19,7 +19,7 @@ namespace SYRENIA.Client.Common.Services
 
         public async Task<List<VisMobileItemCategory>> MobileItemsCategory()
         {
-            string path = "";
+            string constring = "";
             string CateogoryQuery = "";
             string IPadderss = "";
             string Dbase = "";
@@ -38,30 +38,30 @@ namespace SYRENIA.Client.Common.Services
 
             try
             {
-                path = @"Data Source=" + IPadderss + ";Initial Catalog = " + Dbase + ";User Id =" + User + ";" +
+                constring = @"Data Source=" + IPadderss + ";Initial Catalog = " + Dbase + ";User Id =" + User + ";" +
                                     "Password =" + Password + ";Connection Timeout=" + tOut.ToString() + Integrated;
 
-                Db_Connect(path);
+                Db_Connect(constring);
 
                 if (visModule.DB_SQLConn.State == ConnectionState.Open)
                 {
                     CateogoryQuery = "Select CATID, ANa, ENa, CATPID, IsCat from tblMatCategory Where IsCat = 1 ";
 
-                    System.Data.DataTable Mat = GetData(path, CateogoryQuery);
-                    if (Mat != null)
+                    System.Data.DataTable dtCategory = GetData(constring, CateogoryQuery);
+                    if (dtCategory != null)
                     {
-                        foreach (DataRow item in Mat.Rows)
+                        foreach (DataRow item in dtCategory.Rows)
                         {
-                            VisMobileItemCategory banner1 = new VisMobileItemCategory();
+                            VisMobileItemCategory category = new VisMobileItemCategory();
 
-                            banner1.Id = ToInt32(item["CATID"]);
-                            banner1.NameEnglish = ToString(item["ENa"]);
-                            banner1.NameOther = ToString(item["ANa"]);
-                            banner1.ParentId = ToInt32(item["CATPID"]);
-                            banner1.Type = ToInt32(item["IsCat"]);
-                            banner1.Image = "";
+                            category.Id = ToInt32(item["CATID"]);
+                            category.NameEnglish = ToString(item["ENa"]);
+                            category.NameOther = ToString(item["ANa"]);
+                            category.ParentId = ToInt32(item["CATPID"]);
+                            category.Type = ToInt32(item["IsCat"]);
+                            category.Image = "";
 
-                            CategoryList.Add(banner1);
+                            CategoryList.Add(category);
                         }
                     }
                 }
@@ -77,7 +77,7 @@ namespace SYRENIA.Client.Common.Services
 
         public async Task<List<VisUser>> Login(string UserName, string Password)
         {
-            string path = "";
+            string constring = "";
             string IPadderss = "";
             string Dbase = "";
             string User = "";
@@ -94,12 +94,12 @@ namespace SYRENIA.Client.Common.Services
 
             var Integrated = "0" == "1" ? ";Integrated Security=True" : "";
 
-            path = @"Data Source=" + IPadderss + ";Initial Catalog = " + Dbase + ";User Id =" + User + ";" +
+            constring = @"Data Source=" + IPadderss + ";Initial Catalog = " + Dbase + ";User Id =" + User + ";" +
                                 "Password =" + Password1 + ";Connection Timeout=" + tOut.ToString() + Integrated;
 
             try
             {
-                Db_Connect(path);
+                Db_Connect(constring);
 
                 if (visModule.DB_SQLConn.State == ConnectionState.Open)
                 {
@@ -121,27 +121,27 @@ namespace SYRENIA.Client.Common.Services
 
                         foreach (DataRow item in ds_User.Rows)
                         {
-                            VisUser banner1 = new VisUser();
+                            VisUser visUser = new VisUser();
 
 
-                            banner1.UID = ToInt32(item["UID"]);
-                            banner1.ANa = ToString(item["ANa"]);
-                            banner1.ENa = ToString(item["ENa"]);
-                            banner1.Password = ToString(item["Password"]);
-                            banner1.BranchID = ToInt32(item["BranchID"]);
-                            banner1.ExpDate = ToString(item["ExpDate"]);
-                            banner1.IsMain = ToInt32(item["IsMain"]);
+                            visUser.UID = ToInt32(item["UID"]);
+                            visUser.ANa = ToString(item["ANa"]);
+                            visUser.ENa = ToString(item["ENa"]);
+                            visUser.Password = ToString(item["Password"]);
+                            visUser.BranchID = ToInt32(item["BranchID"]);
+                            visUser.ExpDate = ToString(item["ExpDate"]);
+                            visUser.IsMain = ToInt32(item["IsMain"]);
 
-                            banner1.Opt1 = ToInt32(item["Opt1"]);
-                            banner1.Opt2 = ToInt32(item["Opt2"]);
-                            banner1.Opt3 = ToInt32(item["Opt3"]);
-                            banner1.Opt4 = ToInt32(item["Opt4"]);
-                            banner1.Aid = ToInt32(item["Aid"]);
+                            visUser.Opt1 = ToInt32(item["Opt1"]);
+                            visUser.Opt2 = ToInt32(item["Opt2"]);
+                            visUser.Opt3 = ToInt32(item["Opt3"]);
+                            visUser.Opt4 = ToInt32(item["Opt4"]);
+                            visUser.Aid = ToInt32(item["Aid"]);
 
-                            banner1.Email = ToString(item["Email"]);
-                            banner1.Phone = ToString(item["Phone"]);
+                            visUser.Email = ToString(item["Email"]);
+                            visUser.Phone = ToString(item["Phone"]);
 
-                            UserList.Add(banner1);
+                            UserList.Add(visUser);
 
                         }
 
@@ -361,19 +361,19 @@ namespace SYRENIA.Client.Common.Services
 
         private int MatINMoves(int MID, int IID, int ITp, DateTime Dt, double Pdis, double Q)
         {
-            var path = string.Empty;
+            var whereSql = string.Empty;
             var code = 0;
 
             try
             {
-                path = "Where (Mid =" + MID + ")And(IId =" + IID + ")And(IType =" + ITp + ")And(Price =" + Pdis.ToString(CultureInfo.InvariantCulture) + ")And(VDate ='" + Dt.ToString(CultureInfo.InvariantCulture) + "');";
-                var myT = GetAnyDataTable("SELECT tblMatMoves.VID, tblMatMoves.MID, tblMatMoves.IID, tblMatMoves.IType, tblMatMoves.VDate, tblMatMoves.Quant FROM tblMatMoves " + path);
+                whereSql = "Where (Mid =" + MID + ")And(IId =" + IID + ")And(IType =" + ITp + ")And(Price =" + Pdis.ToString(CultureInfo.InvariantCulture) + ")And(VDate ='" + Dt.ToString(CultureInfo.InvariantCulture) + "');";
+                var myT = GetAnyDataTable("SELECT tblMatMoves.VID, tblMatMoves.MID, tblMatMoves.IID, tblMatMoves.IType, tblMatMoves.VDate, tblMatMoves.Quant FROM tblMatMoves " + whereSql);
 
                 if (myT.Rows.Count >= 1)
                 {
                     code = ToInt32(myT.Rows[0]["VID"]);
 
-                    SaveAnyDataTable("UPDATE tblMatMoves SET [Quant]=[Quant] +" + Q.ToString(CultureInfo.InvariantCulture) + path);
+                    SaveAnyDataTable("UPDATE tblMatMoves SET [Quant]=[Quant] +" + Q.ToString(CultureInfo.InvariantCulture) + whereSql);
                 }
                 if (myT != null)
                 {
@@ -389,7 +389,7 @@ namespace SYRENIA.Client.Common.Services
 
         private int GetVoucherFromGuid(Guid gid)
         {
-            string path = "";
+            string constring = "";
             string IPadderss = "";
             string Dbase = "";
             string User = "";
@@ -406,14 +406,14 @@ namespace SYRENIA.Client.Common.Services
 
             try
             {
-                path = @"Data Source=" + IPadderss + ";Initial Catalog = " + Dbase + ";User Id =" + User + ";" +
+                constring = @"Data Source=" + IPadderss + ";Initial Catalog = " + Dbase + ";User Id =" + User + ";" +
                                       "Password =" + Password + ";Connection Timeout=" + tOut.ToString() + Integrated;
 
-                Db_Connect(path);
+                Db_Connect(constring);
                 if (visModule.DB_SQLConn.State == ConnectionState.Open)
                 {
                     strSql = "SELECT COUNT(Pid) as Cnt FROM tblTakePayment WHERE [Guid] = '" + gid.ToString() + "'";
-                    var query = GetData(path, strSql);
+                    var query = GetData(constring, strSql);
                     if (query != null)
                     {
                         if (!(query.Rows[0]["Cnt"] is DBNull))
@@ -432,7 +432,7 @@ namespace SYRENIA.Client.Common.Services
 
         public async Task<int> AddVoucherAsync(VisTakePaymentInfo voucher)
         {
-            string path = "";
+            string constring = "";
             SqlCommand cmd;
             string strSql;
             string IPadderss = "";
@@ -453,23 +453,23 @@ namespace SYRENIA.Client.Common.Services
                 bool res = true;
                 int Id = 0;
                 string Msg = "";
-                path = @"Data Source=" + IPadderss + ";Initial Catalog = " + Dbase + ";User Id =" + User + ";" +
+                constring = @"Data Source=" + IPadderss + ";Initial Catalog = " + Dbase + ";User Id =" + User + ";" +
                                         "Password =" + Password + ";Connection Timeout=" + tOut.ToString() + Integrated;
 
-                Db_Connect(path);
+                Db_Connect(constring);
                 if (visModule.DB_SQLConn.State == ConnectionState.Open)
                 {
 
                     #region Check date exist or not
-                    DateTime _DateINum = DateTime.Now;
+                    DateTime postPayDate = DateTime.Now;
                     strSql = "SELECT [PostPay] FROM [tblCompInfo] WHERE IsMain = 1";
-                    var ds_Tagul = GetData(path, strSql);
-                    if (ds_Tagul != null)
+                    var dtCompInfo = GetData(constring, strSql);
+                    if (dtCompInfo != null)
                     {
-                        _DateINum = ToDate(ds_Tagul.Rows[0]["PostPay"]);
+                        postPayDate = ToDate(dtCompInfo.Rows[0]["PostPay"]);
                     }
 
-                    if (DateTime.Compare(visModule._mNowDateTime, _DateINum) < 0)
+                    if (DateTime.Compare(visModule._mNowDateTime, postPayDate) < 0)
                     {
                         return 0;
                     }
@@ -518,10 +518,10 @@ namespace SYRENIA.Client.Common.Services
                             if (res)
                             {
                                 strSql = "Select PID from tblTakePayment WHERE [Guid] = '" + voucher.GetGUID.ToString() + "'";
-                                var xVID = GetData(path, strSql);
-                                if (xVID.Rows.Count >= 1)
+                                var dtPid = GetData(constring, strSql);
+                                if (dtPid.Rows.Count >= 1)
                                 {
-                                    Id = ToInt32(xVID.Rows[0]["PID"]);
+                                    Id = ToInt32(dtPid.Rows[0]["PID"]);
                                 }
                             }
                         }
@@ -540,12 +540,12 @@ namespace SYRENIA.Client.Common.Services
                     {
                         double Amnt = voucher.GetVal;
                         double Extra;
-                        var a1 = Amnt;
+                        var netAmount = Amnt;
                         if (voucher.GetCcRate != 0)
                         {
                             var Per = (voucher.GetCcRate - 1) * 100;
                             Extra = Amnt * 0.95 * (Per / 100);
-                            a1 = Amnt - Extra;
+                            netAmount = Amnt - Extra;
                         }
 
                         if (res)
@@ -565,9 +565,9 @@ namespace SYRENIA.Client.Common.Services
                             cmd.Parameters.AddWithValue("@Note", (SqlDbType.VarChar)).Value = ((((voucher.GetNote != null) && (!(voucher.GetNote == string.Empty)))) ? (object)(voucher.GetNote) : (DBNull.Value));
 
                             cmd.Parameters.AddWithValue("@Dval", (true));
-                            cmd.Parameters.AddWithValue("@Deb", a1);
+                            cmd.Parameters.AddWithValue("@Deb", netAmount);
                             cmd.Parameters.AddWithValue("@Quant", (1));
-                            cmd.Parameters.AddWithValue("@Price", (a1));
+                            cmd.Parameters.AddWithValue("@Price", (netAmount));
 
                             cmd.Parameters.AddWithValue("@Bank", (DBNull.Value));
                             cmd.Parameters.AddWithValue("@BankDate", (DBNull.Value));
@@ -602,12 +602,12 @@ namespace SYRENIA.Client.Common.Services
             {
                 return 0;
             }
-            var path = "";
+            var sql = "";
             var code = 0;
-            path = "Select PID From tblTakePayment  Where (GUID ='" + Gid + "')";
+            sql = "Select PID From tblTakePayment  Where (GUID ='" + Gid + "')";
             try
             {
-                var myT = GetAnyDataTable(path);
+                var myT = GetAnyDataTable(sql);
                 if (myT.Rows.Count >= 1)
                 {
                     code = ToInt32(myT.Rows[0]["PID"]);
@@ -623,11 +623,11 @@ namespace SYRENIA.Client.Common.Services
         private int Get_IID_Ent()
         {
             var code = 0;
-            var path = "";
-            path = "Select  max(PID)as MAX_ID from tblTakePayment  ";
+            var sql = "";
+            sql = "Select  max(PID)as MAX_ID from tblTakePayment  ";
             try
             {
-                var myT = GetAnyDataTable(path);
+                var myT = GetAnyDataTable(sql);
                 if (myT.Rows.Count >= 1)
                 {
                     code = ToInt32(myT.Rows[0]["MAX_ID"]);
