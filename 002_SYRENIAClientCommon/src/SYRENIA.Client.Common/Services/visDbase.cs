@@ -45,7 +45,7 @@ namespace SYRENIA.Client.Common.Services
 
                 if (visModule.DB_SQLConn.State == ConnectionState.Closed)
                 {
-                    visModule.DB_SQLConn = new SqlConnection(constr); ;
+                    visModule.DB_SQLConn = new SqlConnection(constr);
                     visModule.DB_SQLConn.Open();
                     visModule.Db_IsConnection = true;
                 }
@@ -73,12 +73,11 @@ namespace SYRENIA.Client.Common.Services
                 return null;
             }
 
-            string sql = sql0;
             try
             {
                 if (visModule.DB_SQLConn.State == ConnectionState.Open)
                 {
-                    using (SqlCommand cmd = new SqlCommand(sql, visModule.DB_SQLConn))
+                    using (SqlCommand cmd = new SqlCommand(sql0, visModule.DB_SQLConn))
                     {
                         cmd.CommandType = CommandType.Text;
                         cmd.ExecuteNonQuery();
@@ -109,15 +108,13 @@ namespace SYRENIA.Client.Common.Services
                 return null;
             }
 
-            string sql = sql0;
             try
             {
-                DataTable dataTable = new DataTable();
                 using (SqlConnection connection = new SqlConnection(constr))
                 {
 
                     connection.Open();
-                    SqlCommand command = new SqlCommand(sql, connection);
+                    SqlCommand command = new SqlCommand(sql0, connection);
                     SqlDataAdapter adapter = new SqlDataAdapter();
                     adapter.SelectCommand = command;
                     DataSet ds = new DataSet();
@@ -156,7 +153,6 @@ namespace SYRENIA.Client.Common.Services
         public static DataTable GetData(string conn, string sql)
         {
             DataTable dataTable = new DataTable();
-            DataTable dataTable1 = new DataTable();
 
             try
             {
@@ -182,11 +178,9 @@ namespace SYRENIA.Client.Common.Services
                 return;
             }
 
-            string sql = sql0;
-
             try
             {
-                SqlCommand cmd = new SqlCommand(sql, visModule.DB_SQLConn, visModule.mySqlTrans);
+                SqlCommand cmd = new SqlCommand(sql0, visModule.DB_SQLConn, visModule.mySqlTrans);
                 cmd.ExecuteNonQuery();
 
             }
@@ -400,26 +394,23 @@ namespace SYRENIA.Client.Common.Services
             }
         }
 
-        private static string MyNumToDate(int pp)
+        private static string MyNumToDate(int vnum)
         {
 
             try
             {
-                if (pp <= 0)
+                if (vnum <= 0)
                 {
                     return "";
                 }
 
-                int vnum;
                 int vday, vmonth, vyear;
 
-                vnum = pp;
+                vyear = vnum / 455;
+                vmonth = (vnum - vyear * 455) / 35;
+                vday = vnum - vyear * 455 - vmonth * 35;
 
-                vyear = (int)(vnum / 455);
-                vmonth = (int)(vnum - ToInt32(vyear) * 455) / 35;
-                vday = (int)(vnum - ToInt32(vyear) * 455 - ToInt32(vmonth) * 35);
-
-                return Convert.ToString(new DateTime(ToInt32(vyear), ToInt32(vmonth), ToInt32(vday)));
+                return Convert.ToString(new DateTime(vyear, vmonth, vday));
             }
             catch
             {
@@ -503,8 +494,8 @@ namespace SYRENIA.Client.Common.Services
             {
                 lang = CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
                 var IsArab = lang == "en" ? false : true;
-                var itemss = await LoadItemsList();                
-                foreach (var item in itemss)
+                var allItems = await LoadItemsList();                
+                foreach (var item in allItems)
                 {
                     if (!string.IsNullOrEmpty(txtSearch))
                     {
@@ -631,7 +622,7 @@ namespace SYRENIA.Client.Common.Services
 
             string sql = "";
 
-            int IID = 0;
+            int count = 0;
 
             visServerInfo ServerInformation;
             ServerInformation = visModule._visServerInfo;
@@ -654,14 +645,14 @@ namespace SYRENIA.Client.Common.Services
                     var _rs = GetData(conn, sql);
                     if (_rs != null)
                     {
-                        if (_rs.Rows[0]["Cnt"] != DBNull.Value) { IID = ToInt32(_rs.Rows[0]["Cnt"]); }
+                        if (_rs.Rows[0]["Cnt"] != DBNull.Value) { count = ToInt32(_rs.Rows[0]["Cnt"]); }
                     }
                 }
-                return IID;
+                return count;
             }
             catch (Exception )
             {
-                return IID;
+                return count;
             }
         }
         public async Task<int> AddInvoiceAsync(VisInvoiceInfo invoice)
