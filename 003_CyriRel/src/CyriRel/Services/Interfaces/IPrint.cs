@@ -1,10 +1,9 @@
-using Xamarin.Forms;
+using System.Threading.Tasks;
 
-namespace CyriRel
+namespace CyriRel.Services.Interfaces
 {
-    public interface IWebPrintService
+    public interface IPrint
     {
-        void Print(WebView viewToPrint);
-        byte[] ConvertImageStream(string text, int width = 220, int height = 220);
+        Task<int> Print();
     }
 }

@@ -1,9 +1,0 @@
-using System.Threading.Tasks;
-
-namespace CyriRel.Services.Interfaces
-{
-    public interface IPrint
-    {
-        Task<int> Print();
-    }
-}
