@@ -65,7 +65,7 @@ namespace CyriRel.Views
                     browser.Source = html;
                     printService.Print(browser);
                 }
-                else if (Convert.ToBoolean((rptOpts & (Convert.ToInt64(Math.Pow(2, 3))))))
+                else if (Convert.ToBoolean((rptOpts & (Convert.ToInt64(Math.Pow(2, (int)SettingOpt.PrintInvoiceInEnglish))))))
                 {
                     InvoiceToPrint_En(compName, vatno, address);
                 }
@@ -131,18 +131,18 @@ namespace CyriRel.Views
         private string GetReportHeader(bool headerImage)
         {
             string reportHeader = "";
-            bool well = false;
+            bool printByImage = false;
 
             string address = Preferences.Get("LORMETROAddress", "");
             int isRTL = Preferences.Get("LORMETROPrintRTL", "0") == "1" ? 1 : 0;
 
             if (Convert.ToBoolean(rptOpt & (Convert.ToInt64(Math.Pow(2, 5))))) //printByImage
             {
-                well = true;
+                printByImage = true;
             }
             else
             {
-                well = false;
+                printByImage = false;
             }
 
             if (headerImage)
@@ -170,7 +170,7 @@ namespace CyriRel.Views
                     address = "Address    " + address;
                 }
 
-                if (well)
+                if (printByImage)
                 {
                     reportHeader += "<table style='width:100%; '>" + Environment.NewLine;
 
@@ -226,16 +226,16 @@ namespace CyriRel.Views
 
             string _style = isRTL == 1 ? "text-align:right;" : "text-align:left;";
 
-            bool well = false;
+            bool printByImage = false;
             if (Convert.ToBoolean(rptOpt & (Convert.ToInt64(Math.Pow(2, 5))))) //printByImage
             {
-                well = true;
+                printByImage = true;
             }
             else
             {
-                well = false;
+                printByImage = false;
             }
-            if (well)  
+            if (printByImage)  
             {
                 _style = "text-align:center;";
             }
@@ -272,7 +272,6 @@ namespace CyriRel.Views
 
             if (myCust != null)
             {
-                var _myCust = myCust.Id;
                 if (myCust.Id != Guid.Empty)
                 {
                     pageHeader += "<tr style='width:100%'>" + Environment.NewLine;
@@ -340,16 +339,16 @@ namespace CyriRel.Views
          
              string _style = isRTL == 1 ? "text-align:right;" : "text-align:left;";
 
-            bool well = false;
+            bool printByImage = false;
             if (Convert.ToBoolean(rptOpt & (Convert.ToInt64(Math.Pow(2, 5))))) //printByImage
             {
-                well = true;
+                printByImage = true;
             }
             else
             {
-                well = false;
+                printByImage = false;
             }
-            if (well)  
+            if (printByImage)  
             {
                 _style = "text-align:center;";
             }
@@ -579,9 +578,8 @@ namespace CyriRel.Views
             string imageDataUrl = "";
 
             string strDate = _viewModel.GetDateString(MyDate.Date.ToShortDateString() + " " + MyTime.Time.ToString());
-            string strString = _viewModel.GetQRCodeString(strDate, MyAmount.Text, MyTax.Text);
-            prnQRCode.BarcodeValue = strString;
-            var imgSource = prnQRCode.Source;
+            string qrString = _viewModel.GetQRCodeString(strDate, MyAmount.Text, MyTax.Text);
+            prnQRCode.BarcodeValue = qrString;
 
             bool _printAsImage = false;
             bool _printHeaderImage = false;
@@ -643,7 +641,7 @@ namespace CyriRel.Views
 
             imageDataUrl = Convert.ToBase64String(qrArray);
             imageDataUrl = "data:image/png;base64," + imageDataUrl;
-            _viewModel.QrBarcode = strString;
+            _viewModel.QrBarcode = qrString;
             var html = new HtmlWebViewSource();
             html.Html = "<html>" + Environment.NewLine;
             html.Html = html.Html + "<div class='container' style='width:100%'>" + Environment.NewLine;

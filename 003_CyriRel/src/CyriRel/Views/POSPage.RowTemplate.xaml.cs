@@ -5,7 +5,7 @@ namespace CyriRel.Views
 {
     public partial class POSPage : global::Xamarin.Forms.ContentPage
     {
-        private sealed partial class ad
+        private sealed partial class RowTemplateCellLoader
         {
             internal object LoadDataTemplate()
             {

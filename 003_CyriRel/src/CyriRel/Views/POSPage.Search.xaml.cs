@@ -23,7 +23,7 @@ namespace CyriRel.Views
             {
                 clsCommon.rpt = new System.Collections.ObjectModel.ObservableCollection<MobileItem>();
 
-                MobileItem ol = new MobileItem();
+                MobileItem mobileItem = new MobileItem();
                 if (!string.IsNullOrEmpty(txtSearch))
                 {
                     await clsCommon.LoadItemsListFromSearch(txtSearch);
@@ -37,7 +37,7 @@ namespace CyriRel.Views
                 {
                     foreach (var l in clsCommon.rptList)
                     {
-                        ol = new MobileItem()
+                        mobileItem = new MobileItem()
                         {
                             Id = l.Id,
                             NameEnglish = clsCommon.IsArabic ? l.NameOther : l.NameEnglish,
@@ -48,7 +48,7 @@ namespace CyriRel.Views
                             UnitNameOther = clsCommon.IsArabic ? l.UnitNameEnglish : l.UnitNameOther,
                             CategoryId = l.CategoryId
                         };
-                        clsCommon.rpt.Add(ol);
+                        clsCommon.rpt.Add(mobileItem);
                     }
                     itemListGrid.ItemsSource = clsCommon.rptList;
                 }
@@ -91,8 +91,8 @@ namespace CyriRel.Views
         {
             try
             {
-                bool IsKet = Convert.ToBoolean(Preferences.Get("LORMETROSettingsOptions", 0) & Convert.ToInt64(Math.Pow(2, 4)));
-                if (IsKet == true)
+                bool printAfterSave = Convert.ToBoolean(Preferences.Get("LORMETROSettingsOptions", 0) & Convert.ToInt64(Math.Pow(2, 4)));
+                if (printAfterSave == true)
                 {
                     OnPrintCommand(null, null);
                 }
@@ -134,12 +134,12 @@ namespace CyriRel.Views
                 
                 txtStr = txtStr.ToLower();
 
-                var dd = clsCommon.CustomerList
+                var filteredCustomers = clsCommon.CustomerList
                                       .Where(x => x.NameEnglish.ToLower().Contains(txtStr)
                                                           || (x.NameOther != null && x.NameOther.ToLower().Contains(txtStr))
                                                           || x.Code.ToLower().Contains(txtStr))
                                       .ToList();
-                MyCustomerList.ItemsSource = dd;
+                MyCustomerList.ItemsSource = filteredCustomers;
             }
             catch (Exception)
             {
@@ -172,7 +172,7 @@ namespace CyriRel.Views
             }
             catch (Exception x)
             {
-                var a = DisplayAlert("Error", x.Message, "Ok");
+                DisplayAlert("Error", x.Message, "Ok");
             }
         }
         private void OnDiscountTextChanged(object sender, TextChangedEventArgs e)

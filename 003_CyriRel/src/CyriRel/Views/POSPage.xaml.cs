@@ -138,7 +138,7 @@ namespace CyriRel.Views
         {
             clsCommon.TransactionTypeCode = Core.Common.Enums.enInvTransactionType.POS_Form;
             InitializeComponent();
-            lstUserItems.ItemTemplate = new DataTemplate(new ad().LoadDataTemplate);
+            lstUserItems.ItemTemplate = new DataTemplate(new RowTemplateCellLoader().LoadDataTemplate);
             itemListGrid.ItemTemplate = CreateItemTemplate();
 
             try
@@ -161,13 +161,13 @@ namespace CyriRel.Views
                 _blueToothService = DependencyService.Get<IBlueToothService>();
                 if (_blueToothService != null)
                 {
-                    IList<string> d = _blueToothService.GetDeviceList();
-                    if (d != null)
+                    IList<string> devices = _blueToothService.GetDeviceList();
+                    if (devices != null)
                     {
                         DeviceList.Clear();
-                        foreach (var s in d)
+                        foreach (var device in devices)
                         {
-                            DeviceList.Add(s);
+                            DeviceList.Add(device);
                         }
                     }
                 }
@@ -427,13 +427,13 @@ namespace CyriRel.Views
                     return;
                 }
 
-                string n = ItemCode.Text.Trim().ToLower();
+                string searchText = ItemCode.Text.Trim().ToLower();
                 List<MobileItem> rpt = lstItemsPOS.ItemsSource.Cast<MobileItem>().ToList();
                 for (int i = 0; i < rpt.Count; i++)
                 {
                     string title = rpt[i].NameEnglish.ToLower();
                     string titleA = string.IsNullOrEmpty(rpt[i].NameOther) ? title : rpt[i].NameOther.ToLower();
-                    if (n == rpt[i].ItemCode?.ToLower() || title.Contains(n) || titleA.Contains(n))
+                    if (searchText == rpt[i].ItemCode?.ToLower() || title.Contains(searchText) || titleA.Contains(searchText))
                     {
                         lstItemsPOS.SelectedIndex = i;
                     }
