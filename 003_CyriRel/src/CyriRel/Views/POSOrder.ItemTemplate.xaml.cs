@@ -43,12 +43,12 @@ namespace CyriRel.Views
                 labelNameEn.SetBinding(Label.TextProperty, new Binding("NameEnglish"));
                 grid.Children.Add(labelNameEn);
 
-                Label labelNameAr = new Label {
+                Label labelUnitName = new Label {
                     FontSize = Device.GetNamedSize(NamedSize.Default, typeof(Label)), TextColor=Color.Black };
-                Grid.SetRow(labelNameAr, 1);
-                Grid.SetColumn(labelNameAr, 1);
-                labelNameAr.SetBinding(Label.TextProperty, new Binding("UnitNameEnglish"));
-                grid.Children.Add(labelNameAr);
+                Grid.SetRow(labelUnitName, 1);
+                Grid.SetColumn(labelUnitName, 1);
+                labelUnitName.SetBinding(Label.TextProperty, new Binding("UnitNameEnglish"));
+                grid.Children.Add(labelUnitName);
 
                 StackLayout stackLayoutTag = new StackLayout { Orientation = StackOrientation.Horizontal, VerticalOptions=LayoutOptions.CenterAndExpand };
                 Grid.SetRow(stackLayoutTag, 1);

@@ -36,7 +36,7 @@ namespace CyriRel.Views
             try
             {
                 clsCommon.rpt = new ObservableCollection<MobileItem>();
-                MobileItem m1 = new MobileItem();
+                MobileItem mobileItem = new MobileItem();
                 if (cat != Guid.Empty)
                 {
                     await clsCommon.LoadItemsListFromCategory((Guid)cat);
@@ -51,7 +51,7 @@ namespace CyriRel.Views
 
                     foreach (MobileItem m in clsCommon.rptList)
                     {
-                        m1 = new MobileItem
+                        mobileItem = new MobileItem
                         {
                             Id = m.Id,
                             NameEnglish = clsCommon.IsArabic ? m.NameOther : m.NameEnglish,
@@ -62,7 +62,7 @@ namespace CyriRel.Views
                             UnitNameOther = clsCommon.IsArabic ? m.UnitNameEnglish : m.UnitNameOther,
                             CategoryId = m.CategoryId
                         };
-                        clsCommon.rpt.Add(m1);
+                        clsCommon.rpt.Add(mobileItem);
 
 
                     }
@@ -97,7 +97,7 @@ namespace CyriRel.Views
             try
             {
                 clsCommon.rpt = new ObservableCollection<MobileItem>();
-                MobileItem m1 = new MobileItem();
+                MobileItem mobileItem = new MobileItem();
                 if (!String.IsNullOrEmpty(itemSearch))
                 {
                     await clsCommon.LoadItemsListFromSearch(itemSearch);
@@ -112,7 +112,7 @@ namespace CyriRel.Views
 
                     foreach (MobileItem m in clsCommon.rptList)
                     {
-                        m1 = new MobileItem
+                        mobileItem = new MobileItem
                         {
                             Id = m.Id,
                             NameEnglish = clsCommon.IsArabic ? m.NameOther : m.NameEnglish,
@@ -123,7 +123,7 @@ namespace CyriRel.Views
                             UnitNameOther = clsCommon.IsArabic ? m.UnitNameEnglish : m.UnitNameOther,
                             CategoryId = m.CategoryId
                         };
-                        clsCommon.rpt.Add(m1);
+                        clsCommon.rpt.Add(mobileItem);
                     }
                     itemListGrid.ItemsSource = clsCommon.rptList;
 

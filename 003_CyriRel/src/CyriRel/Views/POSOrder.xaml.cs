@@ -345,7 +345,6 @@ namespace CyriRel.Views
                         lstItemsPOS.SelectedIndex = ix;
                     }
                 }
-                var itemsViewModel = BindingContext as POSViewModel;
 
             }
             catch (Exception ex)

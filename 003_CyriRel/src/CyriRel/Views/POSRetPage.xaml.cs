@@ -221,8 +221,8 @@ namespace CyriRel.Views
                 InvoiceGrid.WidthRequest = clsCommon.Page_Width - 20;
                 InvoiceGrid.HeightRequest = clsCommon.Page_Height - 90;
                 _viewModel.ItemListImage = clsCommon.rptList;
-                string myStyle = Preferences.Get("LORMETRODetailTabletSize", "16");
-                DetailTabletSize = clsCommon.ToDouble(myStyle);
+                string strTablet = Preferences.Get("LORMETRODetailTabletSize", "16");
+                DetailTabletSize = clsCommon.ToDouble(strTablet);
                 BindingContext = _viewModel;
             }
             catch (Exception ex)
@@ -304,13 +304,13 @@ namespace CyriRel.Views
             {
                 if (string.IsNullOrEmpty(ItemCode.Text)) { return; }
                 if (ItemCode.Text.Length < 3) { return; }
-                string myItem = ItemCode.Text.Trim().ToLower();
+                string searchText = ItemCode.Text.Trim().ToLower();
                 List<MobileItem> rpt = lstItemsPOS.ItemsSource.Cast<MobileItem>().ToList();
                 for (int i = 0; i < rpt.Count; i++)
                 {
                     string myName = rpt[i].NameEnglish.ToLower();
                     string myOtherName = string.IsNullOrEmpty(rpt[i].NameOther) ? myName : rpt[i].NameOther.ToLower();
-                    if ((myItem == rpt[i].ItemCode?.ToLower()) || (myName.Contains(myItem)) || (myOtherName.Contains(myItem)))
+                    if ((searchText == rpt[i].ItemCode?.ToLower()) || (myName.Contains(searchText)) || (myOtherName.Contains(searchText)))
                     {
                         lstItemsPOS.SelectedIndex = i;
                     }
@@ -374,7 +374,7 @@ namespace CyriRel.Views
                 int myOptions = Preferences.Get("LORMETROSettingsOptions", 0);
 
                 string myText = "";
-                if (Convert.ToBoolean(myOptions & Convert.ToInt64(Math.Pow(2, 3))))
+                if (Convert.ToBoolean(myOptions & Convert.ToInt64(Math.Pow(2, (int)SettingOpt.PrintInvoiceInEnglish))))
                 {
                     InvoiceToPrint_En(CompanyName, MyAddress, VATNumber);
                     return;
