@@ -47,7 +47,7 @@ namespace CyriRel.Common
                     if (CustomerList != null && CustomerList.Count > 0)
                         return;
                 appService = DependencyService.Get<IMainService>();
-                var SalesMens = await appService.GetCustomers();
+                var customers = await appService.GetCustomers();
                 CustomerList = new ObservableCollection<MobileCustomer>();
                 CustomerList.Add(
                 new MobileCustomer
@@ -57,7 +57,7 @@ namespace CyriRel.Common
                     NameOther = "غير محدد",
                     Code = ""
                 });
-                foreach (var item in SalesMens)
+                foreach (var item in customers)
                 {
                     CustomerList.Add(item);
                 }

@@ -819,7 +819,7 @@ namespace CyriRel.ViewModels
         }
         private async void OnAddItemRowCommandClicked()
         {
-            bool aBoolean = false;
+            bool _foundRow = false;
             try
             {
                 if (lstItemsPOSData == null)
@@ -838,12 +838,12 @@ namespace CyriRel.ViewModels
                         if (UserGridList[i].ItemUnitId == data.Id)
                         {
                             MyItemSelected = UserGridList[i];
-                            aBoolean = true;
+                            _foundRow = true;
                             break;
                         }
                     }
                 }
-                if (aBoolean)
+                if (_foundRow)
                 {
                     UpdateItemListRow(MyItemSelected, MyItemSelected.Qty + 1, MyItemSelected.Price);
                     SetSummaryInvoice();
@@ -854,9 +854,9 @@ namespace CyriRel.ViewModels
                 InvoiceRowDataVisible = false;
                 InvoiceGridVisible = true;
                 InvoiceRowPaymentVisible = false;
-                decimal Qty = Convert.ToDecimal(ItemQtyData);
-                decimal Prz = Convert.ToDecimal(ItemPrzData);
-                decimal Tax = Convert.ToDecimal(ItemTaxData);
+                decimal Qty = ItemQtyData;
+                decimal Prz = ItemPrzData;
+                decimal Tax = ItemTaxData;
 
                 {
                     AddItemToGrid(data, Qty, Prz, Tax, data.Image,data.PriceIncludeTax);

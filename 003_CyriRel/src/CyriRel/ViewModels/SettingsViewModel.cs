@@ -112,7 +112,7 @@ namespace CyriRel.ViewModels
             }
             if (lormetroOption3)
             {
-                option += clsCommon.ToInt32(Math.Pow(2, 3));
+                option += clsCommon.ToInt32(Math.Pow(2, (int)SettingOpt.PrintInvoiceInEnglish));
             }
             if (lormetroPrintAfterSave)
             {
@@ -201,7 +201,7 @@ namespace CyriRel.ViewModels
             {
                 lormetroOption2 = false;
             }
-            if (Convert.ToBoolean(option & Convert.ToInt64(Math.Pow(2, 3))))
+            if (Convert.ToBoolean(option & Convert.ToInt64(Math.Pow(2, (int)SettingOpt.PrintInvoiceInEnglish))))
             {
                 lormetroOption3 = true;
             }

@@ -25,11 +25,11 @@ namespace CyriRel.Views {
 
         public async void GetAllInformations()
         {
-            var stockCountingCount = await appService.GetItemsCountAsync();
+            var itemCount = await appService.GetItemsCountAsync();
             var customerCount = await appService.GetCustomerCountAsync();
             var invoiceCount =await appService.GetSaleCountAsync();
 
-            this.MyItemCount.Text = stockCountingCount.ToString();
+            this.MyItemCount.Text = itemCount.ToString();
             this.MyCustomerCount.Text = customerCount.ToString();
             this.MyInvoiceCount.Text = invoiceCount.ToString();
         }

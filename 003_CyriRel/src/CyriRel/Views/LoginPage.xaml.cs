@@ -20,10 +20,10 @@ namespace CyriRel.Views
             lang = CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
             lormetroLoginForm.FlowDirection = lang == "ar" ? FlowDirection.RightToLeft : FlowDirection.LeftToRight;
             _font_Size =clsCommon.Font_Size;
-            double t = clsCommon.ToDouble(Preferences.Get("LORMETROLblStyleSize", "16"));
-            double t1 = clsCommon.ToDouble(Preferences.Get("LORMETROFontSize", "16"));
-            Font_Size = t1;
-            SetLabelsFontSize(t , t1);
+            double labelStyleSize = clsCommon.ToDouble(Preferences.Get("LORMETROLblStyleSize", "16"));
+            double fontSize = clsCommon.ToDouble(Preferences.Get("LORMETROFontSize", "16"));
+            Font_Size = fontSize;
+            SetLabelsFontSize(labelStyleSize , fontSize);
             _viewModel.LogIndecator = false;
         }
         public double labelStyle

@@ -222,7 +222,7 @@ namespace CyriRel.Views
                 return;
             }
 
-            double fs = clsCommon.ToDouble((object)pickerFontSize.SelectedItem);
+            double fs = clsCommon.ToDouble(pickerFontSize.SelectedItem);
             _viewModel.FontSize = fs;
 
         }
@@ -234,7 +234,7 @@ namespace CyriRel.Views
                 return;
             }
 
-            double fs = clsCommon.ToDouble((object)pickerHeaderTabletSize.SelectedItem);
+            double fs = clsCommon.ToDouble(pickerHeaderTabletSize.SelectedItem);
             _viewModel.HeaderTabletSize = fs;
 
         }
@@ -246,7 +246,7 @@ namespace CyriRel.Views
                 return;
             }
 
-            double fs = clsCommon.ToDouble((object)pickerDetailTabletSize.SelectedItem);
+            double fs = clsCommon.ToDouble(pickerDetailTabletSize.SelectedItem);
             _viewModel.DetailTabletSize = fs;
 
         }
@@ -258,7 +258,7 @@ namespace CyriRel.Views
                 return;
             }
 
-            double fs = clsCommon.ToDouble((object)pickerLblStyleSize.SelectedItem);
+            double fs = clsCommon.ToDouble(pickerLblStyleSize.SelectedItem);
             _viewModel.LblStyleSize = fs;
         }
 

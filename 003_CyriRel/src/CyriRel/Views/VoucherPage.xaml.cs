@@ -192,8 +192,8 @@ namespace CyriRel.Views
 
                 txtStr = txtStr.ToLower();
 
-                var itemsList = clsCommon.CustomerList.Where(x => (x.NameOther != null && x.NameOther.ToLower().Contains(txtStr)) || x.NameEnglish.ToLower().Contains(txtStr)).ToList();
-                MyCustomerList.ItemsSource = itemsList;
+                var filteredCustomers = clsCommon.CustomerList.Where(x => (x.NameOther != null && x.NameOther.ToLower().Contains(txtStr)) || x.NameEnglish.ToLower().Contains(txtStr)).ToList();
+                MyCustomerList.ItemsSource = filteredCustomers;
             }
             catch (Exception EX)
             {
